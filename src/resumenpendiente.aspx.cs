@@ -24,7 +24,7 @@ namespace GeneXus.Programs {
          edtResumenGlosa_Internalname = "RESUMENGLOSA_"+sGXsfl_121_idx;
          while ( nGXsfl_121_idx < nRC_Gridresumenpendiente_historico_motivorechazo )
          {
-            nGXsfl_121_idx = (int)(nGXsfl_121_idx+1);
+            nGXsfl_121_idx = (short)(nGXsfl_121_idx+1);
             sGXsfl_121_idx = StringUtil.PadL( StringUtil.LTrim( StringUtil.Str( (decimal)(nGXsfl_121_idx), 4, 0)), 4, "0") + sGXsfl_66_idx;
             edtResumenMotivo_Internalname = "RESUMENMOTIVO_"+sGXsfl_121_idx;
             edtResumenGlosa_Internalname = "RESUMENGLOSA_"+sGXsfl_121_idx;
@@ -57,7 +57,7 @@ namespace GeneXus.Programs {
          subGridresumenpendiente_historico_motivorechazo_Internalname = "GRIDRESUMENPENDIENTE_HISTORICO_MOTIVORECHAZO_"+sGXsfl_66_idx;
          while ( nGXsfl_66_idx < nRC_Grid1 )
          {
-            nGXsfl_66_idx = (int)(nGXsfl_66_idx+1);
+            nGXsfl_66_idx = (short)(nGXsfl_66_idx+1);
             sGXsfl_66_idx = StringUtil.PadL( StringUtil.LTrim( StringUtil.Str( (decimal)(nGXsfl_66_idx), 4, 0)), 4, "0");
             lblTextblockresumenhisoricosecuencia_Internalname = "TEXTBLOCKRESUMENHISORICOSECUENCIA_"+sGXsfl_66_idx;
             edtResumenHisoricoSecuencia_Internalname = "RESUMENHISORICOSECUENCIA_"+sGXsfl_66_idx;
