@@ -526,7 +526,8 @@ public partial class resumenpendiente : GXDataArea  ,System.Web.SessionState.IRe
 
 		/// <summary>
 		/// Entry point for a direct call: stores the mode and both keys in the fields that the page
-		/// reads, then runs the web request.
+		/// reads and marks the entry point as called, so INITTRN keeps them, then runs the web
+		/// request.
 		/// </summary>
 		public void execute( string aP0_Gx_mode ,
 		                     long aP1_EmpresaId ,
@@ -535,6 +536,7 @@ public partial class resumenpendiente : GXDataArea  ,System.Web.SessionState.IRe
 			this.Gx_mode = aP0_Gx_mode;
 			this.AV7EmpresaId = aP1_EmpresaId;
 			this.AV8ResumenPendienteFecha = aP2_ResumenPendienteFecha;
+			this.entryPointCalled = true;
 			executePrivate();
 		}
 
@@ -577,9 +579,6 @@ public partial class resumenpendiente : GXDataArea  ,System.Web.SessionState.IRe
 			// Properties are initialised before any parameter is read, so the values parsed below
 			// are not overwritten.
 			initialize_properties( ) ;
-			// Nothing in this method sets the flag back to true before the check further down, so
-			// the mode and key parsing runs whenever execution gets that far.
-			entryPointCalled = false ;
 			gxfirstwebparm = GetNextPar( );
 			gxfirstwebparm_bkp = gxfirstwebparm;
 			// The raw value is decrypted for the branch tests only; a plain request puts
