@@ -68,7 +68,6 @@ namespace GeneXus.Application
 		IGxSession memorySession;
 		string theme = "";
 		string contentType;
-		string redirectLocation;
 		int flushedLength;
 		bool headersSent;
 
@@ -108,12 +107,6 @@ namespace GeneXus.Application
 		public string wjLoc { get; set; }
 		public short nUserReturn { get; set; }
 		public short wbHandled { get; set; }
-
-		// Where Redirect sent the answer, when it did.
-		public string RedirectLocation
-		{
-			get { return redirectLocation; }
-		}
 
 		// A cookie set in this request wins over the one the request carries.
 		public string GetCookie(string name)
@@ -164,7 +157,7 @@ namespace GeneXus.Application
 		public IGxSession GetSession()
 		{
 			if (HttpContext != null && HttpContext.Session != null)
-				return new GxWebSession(HttpContext.Session);
+				return new GxWebSession();
 			if (memorySession == null)
 				memorySession = new GxMemorySession();
 			return memorySession;
@@ -255,7 +248,6 @@ namespace GeneXus.Application
 
 		public void Redirect(string url)
 		{
-			redirectLocation = url;
 			if (HttpContext != null && !headersSent)
 			{
 				HttpContext.Response.StatusCode = 302;
@@ -304,7 +296,6 @@ namespace GeneXus.Application
 			{ "GXM_noprevious", "No hay un registro anterior." },
 			{ "GXM_nonext", "No hay un registro siguiente." },
 			{ "GXM_norectobrow", "No hay registros para recorrer." },
-			{ "GXM_keyexists", "Ya existe un registro con esa clave." },
 		};
 
 		// The text for id with {0}, {1}... replaced by args; the id itself when it is unknown.

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Text;
 using System.Web;
-using System.Web.SessionState;
 using GeneXus.Application;
 using GeneXus.Encryption;
 using GeneXus.Utils;
@@ -108,58 +107,16 @@ namespace GeneXus.Http
 
 	public interface IGxSession
 	{
-		string Get(string key);
-		void Set(string key, string value);
-		void Remove(string key);
 	}
 
 	// Over the ASP.NET session.
 	public class GxWebSession : IGxSession
 	{
-		readonly HttpSessionState session;
-
-		public GxWebSession(HttpSessionState session)
-		{
-			this.session = session;
-		}
-
-		public string Get(string key)
-		{
-			object value = session[key];
-			return value == null ? "" : value.ToString();
-		}
-
-		public void Set(string key, string value)
-		{
-			session[key] = value;
-		}
-
-		public void Remove(string key)
-		{
-			session.Remove(key);
-		}
 	}
 
 	// For a context that runs outside an ASP.NET session.
 	public class GxMemorySession : IGxSession
 	{
-		readonly Dictionary<string, string> values = new Dictionary<string, string>();
-
-		public string Get(string key)
-		{
-			string value;
-			return values.TryGetValue(key, out value) ? value : "";
-		}
-
-		public void Set(string key, string value)
-		{
-			values[key] = value ?? "";
-		}
-
-		public void Remove(string key)
-		{
-			values.Remove(key);
-		}
 	}
 
 	// Base of a web page; ASP.NET runs it as a handler.

@@ -18,5 +18,4 @@ namespace GeneXus.Images { internal static class StandInNamespaceMarker { } }
 namespace GeneXus.Metadata { internal static class StandInNamespaceMarker { } }
 namespace GeneXus.Security { internal static class StandInNamespaceMarker { } }
 namespace GeneXus.WebComponents { internal static class StandInNamespaceMarker { } }
-namespace GeneXus.Data { internal static class StandInNamespaceMarker { } }
 namespace GeneXus.Data.NTier.ADO { internal static class StandInNamespaceMarker { } }

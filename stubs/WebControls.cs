@@ -16,11 +16,6 @@ namespace GeneXus.WebControls
 	{
 		readonly List<KeyValuePair<string, string>> items = new List<KeyValuePair<string, string>>();
 
-		public int Count
-		{
-			get { return items.Count; }
-		}
-
 		internal IList<KeyValuePair<string, string>> Items
 		{
 			get { return items; }
@@ -388,11 +383,6 @@ namespace GeneXus.WebControls
 		internal IList<GXWebRow> Rows
 		{
 			get { return rows; }
-		}
-
-		public int RowCount
-		{
-			get { return rows.Count; }
 		}
 
 		public void AddRow(GXWebRow row)

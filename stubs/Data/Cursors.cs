@@ -6,10 +6,9 @@ namespace GeneXus.Data.NTier
 {
    /// <summary>
    /// One SQL statement. Parameters are written in the SQL as @name (the ParDef name) and bound in
-   /// ParDef order from the Object[] the page passes to execute. A plain Cursor returns rows when its
-   /// SQL starts with SELECT, WITH or VALUES, and runs as a write otherwise.
+   /// ParDef order from the Object[] the page passes to execute.
    /// </summary>
-   public class Cursor
+   public abstract class Cursor
    {
       public Cursor(string name, string sql, ParDef[] parms)
       {
@@ -23,16 +22,7 @@ namespace GeneXus.Data.NTier
       public ParDef[] Parms { get; private set; }
 
       /// <summary>True when execute reads rows (into memory) rather than running a write.</summary>
-      public virtual bool ReturnsRows
-      {
-         get
-         {
-            string s = (Sql ?? "").TrimStart(' ', '\t', '\r', '\n', '(');
-            return s.StartsWith("SELECT", StringComparison.OrdinalIgnoreCase)
-               || s.StartsWith("WITH", StringComparison.OrdinalIgnoreCase)
-               || s.StartsWith("VALUES", StringComparison.OrdinalIgnoreCase);
-         }
-      }
+      public abstract bool ReturnsRows { get; }
    }
 
    /// <summary>
@@ -44,10 +34,7 @@ namespace GeneXus.Data.NTier
       public ForEachCursor(string name, string sql, bool forUpdate, ParDef[] parms)
          : base(name, sql, parms)
       {
-         ForUpdate = forUpdate;
       }
-
-      public bool ForUpdate { get; private set; }
 
       public override bool ReturnsRows { get { return true; } }
    }
@@ -65,26 +52,20 @@ namespace GeneXus.Data.NTier
 
    /// <summary>
    /// A named parameter. A nullable one takes TWO values from the page's array: (bool isNull, value);
-   /// isNull true binds NULL. PgType optionally fixes the PostgreSQL type ("date", "timestamp",
-   /// "smallint", "bigint", "integer", "text", "varchar", "char", "boolean", "numeric"); without it the
-   /// type follows the value (DateTime binds as timestamp without time zone, which PostgreSQL compares
-   /// with and assigns to date columns too).
+   /// isNull true binds NULL. The PostgreSQL type follows the value (DateTime binds as timestamp
+   /// without time zone, which PostgreSQL compares with and assigns to date columns too).
    /// </summary>
    public class ParDef
    {
-      public ParDef(string name, bool nullable) : this(name, nullable, null) { }
-
-      public ParDef(string name, bool nullable, string pgType)
+      public ParDef(string name, bool nullable)
       {
          if (string.IsNullOrEmpty(name)) throw new ArgumentException("ParDef needs a name", "name");
          Name = name.TrimStart('@', ':');
          Nullable = nullable;
-         PgType = string.IsNullOrEmpty(pgType) ? null : pgType;
       }
 
       /// <summary>Name without the leading @.</summary>
       public string Name { get; private set; }
       public bool Nullable { get; private set; }
-      public string PgType { get; private set; }
    }
 }

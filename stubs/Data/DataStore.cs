@@ -2,7 +2,6 @@
 // (IGxDataStore), the cache-invalidation hook the page calls after each write, and the
 // per-context PostgreSQL connection and transaction behind every statement.
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Runtime.CompilerServices;
@@ -13,30 +12,17 @@ namespace GeneXus.Data
    /// <summary>A named data store of one context. The page only reads SmartCacheProvider.</summary>
    public interface IGxDataStore
    {
-      string Name { get; }
       SmartCacheProvider SmartCacheProvider { get; }
    }
 
    /// <summary>
-   /// Records when a table was last changed. Nothing caches query results in this stand-in, so the
-   /// record is only kept (GetUpdated reads it back).
+   /// Told when a table was changed. Nothing caches query results in this stand-in, so there is
+   /// nothing to invalidate.
    /// </summary>
    public class SmartCacheProvider
    {
-      private static readonly ConcurrentDictionary<string, DateTime> updated =
-         new ConcurrentDictionary<string, DateTime>(StringComparer.OrdinalIgnoreCase);
-
       public void SetUpdated(string table)
       {
-         if (table == null) return;
-         updated[table] = DateTime.UtcNow;
-      }
-
-      /// <summary>UTC time of the last SetUpdated for the table, or DateTime.MinValue.</summary>
-      public DateTime GetUpdated(string table)
-      {
-         DateTime t;
-         return table != null && updated.TryGetValue(table, out t) ? t : DateTime.MinValue;
       }
    }
 
@@ -54,20 +40,13 @@ namespace GeneXus.Data
       private NpgsqlConnection connection;
       private NpgsqlTransaction transaction;
 
-      public GxDataStore(string name) : this(name, ResolveConnectionString(name)) { }
-
-      public GxDataStore(string name, string connectionString)
+      public GxDataStore(string name)
       {
-         Name = name;
-         ConnectionString = connectionString;
+         ConnectionString = ResolveConnectionString(name);
       }
 
-      public string Name { get; private set; }
-      public string ConnectionString { get; set; }
+      public string ConnectionString { get; private set; }
       public SmartCacheProvider SmartCacheProvider { get { return cache; } }
-
-      /// <summary>True while a transaction is open.</summary>
-      public bool InTransaction { get { return transaction != null; } }
 
       /// <summary>
       /// Connection string: environment variable GX_CONNECTION when set and not empty, else the

@@ -4,7 +4,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.Text;
 using GeneXus.Application;
 using Npgsql;
 using NpgsqlTypes;
@@ -40,8 +39,6 @@ namespace GeneXus.Data.NTier
    /// inside a SAVEPOINT, released on success and rolled back to on failure, so a failed statement
    /// leaves the context's transaction usable. Database errors other than 55P03 and 23505 are thrown
    /// (after the rollback to the savepoint). close keeps the status of the last execute.
-   /// Setting environment variable GX_SQL_TRACE to 1 writes every statement and its parameters to
-   /// standard error.
    /// </summary>
    public class DataStoreProvider : IDataStoreProvider
    {
@@ -57,7 +54,6 @@ namespace GeneXus.Data.NTier
          public List<object[]> Rows;
          public int Position;
          public int Status;
-         public int RowsAffected;
       }
 
       private readonly IGxContext context;
@@ -65,7 +61,6 @@ namespace GeneXus.Data.NTier
       private readonly Object[][] buffers;
       private readonly Cursor[] cursors;
       private readonly CursorState[] states;
-      private static readonly bool trace = Environment.GetEnvironmentVariable("GX_SQL_TRACE") == "1";
 
       public DataStoreProvider(IGxContext context, DataStoreHelperBase helper, Object[][] buffers)
       {
@@ -94,7 +89,6 @@ namespace GeneXus.Data.NTier
          CursorState st = states[cursor];
          st.Rows = null;
          st.Position = 0;
-         st.RowsAffected = 0;
          st.Status = STATUS_OK;
 
          GxDataStore ds = DataStore();
@@ -109,7 +103,6 @@ namespace GeneXus.Data.NTier
             using (NpgsqlCommand cmd = new NpgsqlCommand(c.Sql, conn, tx))
             {
                Bind(cmd, c, parms);
-               if (trace) Trace(c, cmd);
                if (c.ReturnsRows)
                {
                   rows = new List<object[]>();
@@ -130,7 +123,7 @@ namespace GeneXus.Data.NTier
                }
                else
                {
-                  st.RowsAffected = cmd.ExecuteNonQuery();
+                  cmd.ExecuteNonQuery();
                }
             }
             Run(conn, tx, "RELEASE SAVEPOINT " + SavepointName);
@@ -138,8 +131,8 @@ namespace GeneXus.Data.NTier
          catch (PostgresException e)
          {
             UndoStatement(conn, tx);
-            if (e.SqlState == "55P03") { st.Status = STATUS_LOCKED; if (trace) TraceStatus(c, st.Status); return; }
-            if (e.SqlState == "23505") { st.Status = STATUS_DUPLICATE; if (trace) TraceStatus(c, st.Status); return; }
+            if (e.SqlState == "55P03") { st.Status = STATUS_LOCKED; return; }
+            if (e.SqlState == "23505") { st.Status = STATUS_DUPLICATE; return; }
             throw;
          }
          catch (Exception)
@@ -153,7 +146,6 @@ namespace GeneXus.Data.NTier
             st.Rows = rows;
             CopyCurrent(cursor);
          }
-         if (trace) TraceStatus(c, st.Status);
       }
 
       public void readNext(int cursor)
@@ -177,13 +169,6 @@ namespace GeneXus.Data.NTier
          GetCursor(cursor);
          states[cursor].Rows = null;
          states[cursor].Position = 0;
-      }
-
-      /// <summary>Rows changed by the last execute of an UpdateCursor (0 for a SELECT).</summary>
-      public int getRowsAffected(int cursor)
-      {
-         GetCursor(cursor);
-         return states[cursor].RowsAffected;
       }
 
       private void CopyCurrent(int cursor)
@@ -266,7 +251,7 @@ namespace GeneXus.Data.NTier
 
             NpgsqlParameter np = new NpgsqlParameter();
             np.ParameterName = p.Name;
-            NpgsqlDbType? t = p.PgType != null ? MapType(p.PgType, c, p) : InferType(v);
+            NpgsqlDbType? t = InferType(v);
             if (t.HasValue) np.NpgsqlDbType = t.Value;
             np.Value = (isNull || v == null) ? (object)DBNull.Value : v;
             cmd.Parameters.Add(np);
@@ -287,48 +272,6 @@ namespace GeneXus.Data.NTier
          if (v is decimal) return NpgsqlDbType.Numeric;
          if (v is double) return NpgsqlDbType.Double;
          return null;
-      }
-
-      private static NpgsqlDbType MapType(string pgType, Cursor c, ParDef p)
-      {
-         switch (pgType.Trim().ToLowerInvariant())
-         {
-            case "date": return NpgsqlDbType.Date;
-            case "timestamp": return NpgsqlDbType.Timestamp;
-            case "smallint": return NpgsqlDbType.Smallint;
-            case "integer":
-            case "int": return NpgsqlDbType.Integer;
-            case "bigint": return NpgsqlDbType.Bigint;
-            case "text": return NpgsqlDbType.Text;
-            case "varchar": return NpgsqlDbType.Varchar;
-            case "char":
-            case "bpchar": return NpgsqlDbType.Char;
-            case "boolean":
-            case "bool": return NpgsqlDbType.Boolean;
-            case "numeric": return NpgsqlDbType.Numeric;
-            default:
-               throw new ArgumentException(string.Format(CultureInfo.InvariantCulture,
-                  "Cursor {0}: parameter @{1} has unknown type '{2}'", c.Name, p.Name, pgType));
-         }
-      }
-
-      private static void Trace(Cursor c, NpgsqlCommand cmd)
-      {
-         StringBuilder sb = new StringBuilder();
-         sb.Append("[sql] ").Append(c.Name).Append(": ").Append(c.Sql);
-         foreach (NpgsqlParameter p in cmd.Parameters)
-         {
-            object v = p.Value;
-            sb.Append(" | @").Append(p.ParameterName).Append('=')
-              .Append(v is DBNull ? "NULL" : v is DateTime ? ((DateTime)v).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)
-                 : Convert.ToString(v, CultureInfo.InvariantCulture));
-         }
-         Console.Error.WriteLine(sb.ToString());
-      }
-
-      private static void TraceStatus(Cursor c, int status)
-      {
-         Console.Error.WriteLine("[sql] " + c.Name + " -> status " + status.ToString(CultureInfo.InvariantCulture));
       }
    }
 }

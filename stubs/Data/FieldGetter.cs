@@ -12,9 +12,7 @@ namespace GeneXus.Data.NTier
    public interface IFieldGetter
    {
       short getShort(int id);
-      int getInt(int id);
       long getLong(int id);
-      decimal getDecimal(int id);
       string getString(int id, int size);
       string getVarchar(int id);
       DateTime getGXDate(int id);
@@ -53,27 +51,12 @@ namespace GeneXus.Data.NTier
          return Convert.ToInt16(v, CultureInfo.InvariantCulture);
       }
 
-      public int getInt(int id)
-      {
-         object v = Get(id);
-         if (v == null) return 0;
-         if (v is bool) return (bool)v ? 1 : 0;
-         return Convert.ToInt32(v, CultureInfo.InvariantCulture);
-      }
-
       public long getLong(int id)
       {
          object v = Get(id);
          if (v == null) return 0;
          if (v is bool) return (bool)v ? 1 : 0;
          return Convert.ToInt64(v, CultureInfo.InvariantCulture);
-      }
-
-      public decimal getDecimal(int id)
-      {
-         object v = Get(id);
-         if (v == null) return 0;
-         return Convert.ToDecimal(v, CultureInfo.InvariantCulture);
       }
 
       /// <summary>The stored text as PostgreSQL returns it (char(n) comes back padded to n).</summary>
