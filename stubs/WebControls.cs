@@ -267,9 +267,10 @@ namespace GeneXus.WebControls
 				WriteControl(sb, c);
 				sb.Append("</td>");
 			}
+			// A nested grid gets a line of its own under the row's controls.
 			foreach (KeyValuePair<string, List<GXWebRow>> g in grids)
 			{
-				sb.Append("<td>");
+				sb.Append("</tr>\n<tr><td colspan=\"").Append(controls.Count).Append("\">");
 				GXWebGrid.WriteHtml(sb, g.Key, g.Value);
 				sb.Append("</td>");
 			}

@@ -8,7 +8,7 @@ namespace ResumenPendiente.Tests
       public static readonly DateTime Date = new DateTime(2024, 5, 1);
 
       /* A summary with two history rows, the first with two rejection reasons. */
-      public static void Store(DateTime date)
+      internal static void Store(DateTime date)
       {
          Db.Company(1);
          Db.Summary(1, date);
