@@ -62,7 +62,7 @@ namespace GeneXus.Data
             ConnectionStringSettings cs = ConfigurationManager.ConnectionStrings[name ?? "Default"];
             if (cs != null && !string.IsNullOrEmpty(cs.ConnectionString)) return cs.ConnectionString;
          }
-         catch (ConfigurationException) { }
+         catch (Exception) { } // no readable config, as in a context built by hand outside the web host
          return DefaultConnectionString;
       }
 
