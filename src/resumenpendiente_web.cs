@@ -214,7 +214,17 @@ namespace GeneXus.Programs {
          Grid1Container.Clear();
          nGXsfl_66_idx = 0;
          init_level_properties35( ) ;
-         if ( ( StringUtil.StrCmp(Gx_mode, "INS") != 0 ) && ( RcdFound34 != 0 ) )
+         if ( ( nKeyPressed == 1 ) && ( AnyError != 0 ) )
+         {
+            /* Confirm failed: the rows as they were posted, so that they can be mended */
+            while ( nGXsfl_66_idx < nRC_Grid1 )
+            {
+               ReadRow0A35( ) ;
+               SendRow0A35( ) ;
+               Grid1Row.AddGrid(subGridresumenpendiente_historico_motivorechazo_Internalname, Gridresumenpendiente_historico_motivorechazoContainer);
+            }
+         }
+         else if ( ( StringUtil.StrCmp(Gx_mode, "INS") != 0 ) && ( RcdFound34 != 0 ) )
          {
             ScanStart0A35( ) ;
             while ( RcdFound35 != 0 )
@@ -230,7 +240,7 @@ namespace GeneXus.Programs {
             }
             ScanEnd0A35( ) ;
          }
-         if ( ( StringUtil.StrCmp(sPageMode, "INS") == 0 ) || ( StringUtil.StrCmp(sPageMode, "UPD") == 0 ) )
+         if ( ( ( nKeyPressed != 1 ) || ( AnyError == 0 ) ) && ( ( StringUtil.StrCmp(sPageMode, "INS") == 0 ) || ( StringUtil.StrCmp(sPageMode, "UPD") == 0 ) ) )
          {
             Gx_mode = "INS";
             nBlankRcdCount35 = nBlankRcdUsr35;
@@ -266,7 +276,17 @@ namespace GeneXus.Programs {
          Gridresumenpendiente_historico_motivorechazoContainer.Clear();
          nGXsfl_121_idx = 0;
          init_level_properties36( ) ;
-         if ( nRcdExists_35 != 0 )
+         if ( ( nKeyPressed == 1 ) && ( AnyError != 0 ) )
+         {
+            /* Confirm failed: the reasons as they were posted */
+            short nRC_Posted = nRC_Gridresumenpendiente_historico_motivorechazo;
+            while ( nGXsfl_121_idx < nRC_Posted )
+            {
+               ReadRow0A36( ) ;
+               SendRow0A36( ) ;
+            }
+         }
+         else if ( nRcdExists_35 != 0 )
          {
             ScanStart0A36( ) ;
             while ( RcdFound36 != 0 )
@@ -281,7 +301,7 @@ namespace GeneXus.Programs {
             }
             ScanEnd0A36( ) ;
          }
-         if ( ( StringUtil.StrCmp(sRowMode, "INS") == 0 ) || ( StringUtil.StrCmp(sRowMode, "UPD") == 0 ) )
+         if ( ( ( nKeyPressed != 1 ) || ( AnyError == 0 ) ) && ( ( StringUtil.StrCmp(sRowMode, "INS") == 0 ) || ( StringUtil.StrCmp(sRowMode, "UPD") == 0 ) ) )
          {
             Gx_mode = "INS";
             nBlankRcdCount36 = nBlankRcdUsr36;

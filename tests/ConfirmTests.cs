@@ -108,6 +108,8 @@ namespace ResumenPendiente.Tests
          if (field != "") typed[field] = value;
          c.Post("EENTER.", typed);
          Assert.Contains(message, System.Net.WebUtility.HtmlDecode(c.Body));
+         Assert.Equal("<a/>", c.Value("RESUMENHISTORICOXML_0001"));
+         Assert.Equal("RUC no coincide", c.Value("RESUMENGLOSA_00020001"));
          Assert.Equal(field == "" ? 1 : 0, Db.Count("ResumenPendiente", query.Contains("999") ? 999 : 1, Date));
          Assert.Equal(0, Db.Count("ResumenPendienteHistorico", 1, Date));
       }
