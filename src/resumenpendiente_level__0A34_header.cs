@@ -133,7 +133,6 @@ namespace GeneXus.Programs {
 
       protected void CloseExtendedTableCursors0A34( )
       {
-         pr_default.close(6);
       }
 
       protected void GetKey0A34( )
@@ -439,38 +438,34 @@ namespace GeneXus.Programs {
       protected void move_next( )
       {
          /* Using cursor T000A12 */
-         pr_default.execute(10, new Object[] {A1EmpresaId, A212ResumenPendienteFecha});
-         RcdFound34 = 0;
-         if ( (pr_default.getStatus(10) != 101) )
-         {
-            RcdFound34 = 1;
-            A1EmpresaId = T000A12_A1EmpresaId[0];
-            A212ResumenPendienteFecha = T000A12_A212ResumenPendienteFecha[0];
-         }
-         else
-         {
-            GX_msglist.addItem(context.GetMessage( "GXM_nonext", ""), 0, "");
-         }
-         pr_default.close(10);
-         move_load( ) ;
+         move_step( 10, T000A12_A1EmpresaId, T000A12_A212ResumenPendienteFecha, "GXM_nonext") ;
       }
 
       protected void move_previous( )
       {
          /* Using cursor T000A13 */
-         pr_default.execute(11, new Object[] {A1EmpresaId, A212ResumenPendienteFecha});
+         move_step( 11, T000A13_A1EmpresaId, T000A13_A212ResumenPendienteFecha, "GXM_noprevious") ;
+      }
+
+      /* Loads the summary that the cursor finds next to the shown key, or says there is none. */
+      protected void move_step( int cursor ,
+                                long[] aEmpresaId ,
+                                DateTime[] aResumenPendienteFecha ,
+                                string sNoneMessage )
+      {
+         pr_default.execute(cursor, new Object[] {A1EmpresaId, A212ResumenPendienteFecha});
          RcdFound34 = 0;
-         if ( (pr_default.getStatus(11) != 101) )
+         if ( (pr_default.getStatus(cursor) != 101) )
          {
             RcdFound34 = 1;
-            A1EmpresaId = T000A13_A1EmpresaId[0];
-            A212ResumenPendienteFecha = T000A13_A212ResumenPendienteFecha[0];
+            A1EmpresaId = aEmpresaId[0];
+            A212ResumenPendienteFecha = aResumenPendienteFecha[0];
          }
          else
          {
-            GX_msglist.addItem(context.GetMessage( "GXM_noprevious", ""), 0, "");
+            GX_msglist.addItem(context.GetMessage( sNoneMessage, ""), 0, "");
          }
-         pr_default.close(11);
+         pr_default.close(cursor);
          move_load( ) ;
       }
 
@@ -487,11 +482,6 @@ namespace GeneXus.Programs {
          }
          standaloneNotModal( ) ;
          getByPrimaryKey0A34( ) ;
-         standaloneModal( ) ;
-      }
-
-      protected void OnDeleteControls0A34( )
-      {
          standaloneModal( ) ;
       }
 

@@ -8,7 +8,6 @@
 using System;
 using GeneXus.Application;
 using GeneXus.Data.NTier;
-using GeneXus.Encryption;
 using GeneXus.Utils;
 using GeneXus.Http;
 using GeneXus.WebControls;
@@ -106,7 +105,6 @@ namespace GeneXus.Programs {
             }
             A355ResumenPendienteErrorAlGenerar = cgiGet( edtResumenPendienteErrorAlGenerar_Internalname);
             n355ResumenPendienteErrorAlGenerar = (String.IsNullOrEmpty(StringUtil.RTrim( A355ResumenPendienteErrorAlGenerar)) ? true : false);
-            GXKey = Crypto.Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( ));
             standaloneNotModal( ) ;
          }
          else
