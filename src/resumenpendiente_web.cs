@@ -343,7 +343,7 @@ namespace GeneXus.Programs {
          Grid1Row.AddColumnProperties("edit", 1, isAjaxCallMode( ), SendEdit0A35( edtResumenHistoricoXML_Internalname, A216ResumenHistoricoXML, edtResumenHistoricoXML_Enabled, 2097152));
          Grid1Row.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {(string)lblTextblockresumenhistoricoestado_Internalname,(string)lblTextblockresumenhistoricoestado_Caption});
          cmbResumenHistoricoEstado.Name = cmbResumenHistoricoEstado_Internalname;
-         Grid1Row.AddColumnProperties("combobox", 1, isAjaxCallMode( ), new Object[] {(GXCombobox)cmbResumenHistoricoEstado,(string)cmbResumenHistoricoEstado_Internalname,StringUtil.RTrim( A217ResumenHistoricoEstado),(int)cmbResumenHistoricoEstado.Enabled});
+         Grid1Row.AddColumnProperties("combobox", 1, isAjaxCallMode( ), new Object[] {(GXCombobox)cmbResumenHistoricoEstado,(string)cmbResumenHistoricoEstado_Internalname,StringUtil.RTrim( A217ResumenHistoricoEstado),(int)cmbResumenHistoricoEstado.Enabled,(string)ChangeTags0A35( )});
          Grid1Row.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {(string)lblTextblockresumenhistoricoenviadodgi_Internalname,(string)lblTextblockresumenhistoricoenviadodgi_Caption});
          Grid1Row.AddColumnProperties("edit", 1, isAjaxCallMode( ), SendEdit0A35( edtResumenHistoricoEnviadoDgi_Internalname, StringUtil.LTrim( StringUtil.NToC( (decimal)(A218ResumenHistoricoEnviadoDgi), 4, 0, ",", "")), edtResumenHistoricoEnviadoDgi_Enabled, 4));
          Grid1Row.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {(string)lblTextblockresumenhistoricowserror_Internalname,(string)lblTextblockresumenhistoricowserror_Caption});
@@ -356,7 +356,7 @@ namespace GeneXus.Programs {
          Grid1Row.AddColumnProperties("edit", 1, isAjaxCallMode( ), SendEdit0A35( edtResumenHistoricoWSFechaInvoca_Internalname, context.localUtil.Format(A490ResumenHistoricoWSFechaInvoca, "99/99/99 99:99"), edtResumenHistoricoWSFechaInvoca_Enabled, 14));
          Grid1Row.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {(string)lblTextblockresumenhistoricosincronizado_Internalname,(string)lblTextblockresumenhistoricosincronizado_Caption});
          chkResumenHistoricoSincronizado.Name = chkResumenHistoricoSincronizado_Internalname;
-         Grid1Row.AddColumnProperties("checkbox", 1, isAjaxCallMode( ), new Object[] {(GXCheckbox)chkResumenHistoricoSincronizado,(string)chkResumenHistoricoSincronizado_Internalname,StringUtil.BoolToStr( A492ResumenHistoricoSincronizado),(int)chkResumenHistoricoSincronizado.Enabled,(string)"true"});
+         Grid1Row.AddColumnProperties("checkbox", 1, isAjaxCallMode( ), new Object[] {(GXCheckbox)chkResumenHistoricoSincronizado,(string)chkResumenHistoricoSincronizado_Internalname,StringUtil.BoolToStr( A492ResumenHistoricoSincronizado),(int)chkResumenHistoricoSincronizado.Enabled,(string)"true",(string)ChangeTags0A35( )});
          Grid1Row.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {(string)lblTitlemotivorechazo_Internalname,(string)lblTitlemotivorechazo_Caption});
          context.httpAjaxContext.ajax_sending_grid_row(Grid1Row);
          GxWebStd.gx_hidden_field( context, "Z215ResumenHisoricoSecuencia_"+sGXsfl_66_idx, StringUtil.LTrim( StringUtil.NToC( (decimal)(Z215ResumenHisoricoSecuencia), 4, 0, ",", "")));
@@ -385,14 +385,20 @@ namespace GeneXus.Programs {
          Grid1Container.AddRow(Grid1Row);
       }
 
-      /* The edit layout of SendRow0A36: name, value, enabled at 15, input type at 17, length at 23. */
+      /* The edit layout of SendRow0A36: name, value, tags at 3, enabled at 15, input type at 17, length at 23. */
       protected Object[] SendEdit0A35( string sCtrlName ,
                                        string sValue ,
                                        int nEnabled ,
                                        int nLength )
       {
+         return new Object[] {(string)sCtrlName,(string)sValue,(string)"",ChangeTags0A35( ),(string)"",(string)"",(string)"",(string)"",(string)"",(string)"",(short)0,(string)"Attribute",(string)"",(string)"Attribute",(short)-1,(int)nEnabled,(short)0,(string)"text",(string)"",(short)0,(string)"px",(short)17,(string)"px",(int)nLength,(short)0,(short)0,(short)66,(short)1,(short)-1,(short)-1,(bool)true,(string)"",(string)"left"};
+      }
+
+      /* The tags of a history row's control: changing it marks the row as changed (nIsMod_35). */
+      protected string ChangeTags0A35( )
+      {
          TempTags = " gxoch1=\"gx.fn.setControlValue('nIsMod_35_"+sGXsfl_66_idx+"',1);\"  onfocus=\"gx.evt.onfocus(this, 67,'',false,'"+sGXsfl_66_idx+"',66)\"";
-         return new Object[] {(string)sCtrlName,(string)sValue,(string)"",TempTags+" onchange=\"gx.evt.onchange(this)\" ",(string)"",(string)"",(string)"",(string)"",(string)"",(string)"",(short)0,(string)"Attribute",(string)"",(string)"Attribute",(short)-1,(int)nEnabled,(short)0,(string)"text",(string)"",(short)0,(string)"px",(short)17,(string)"px",(int)nLength,(short)0,(short)0,(short)66,(short)1,(short)-1,(short)-1,(bool)true,(string)"",(string)"left"};
+         return TempTags+" onchange=\"gx.evt.onchange(this)\" ";
       }
 
       protected void dyncall( string GX_Function )

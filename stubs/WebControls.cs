@@ -133,6 +133,7 @@ namespace GeneXus.WebControls
 		public int Visible = 1;
 		public string InputType = "text";
 		public string CheckedValue = "";
+		public string Tags = "";
 		public List<KeyValuePair<string, string>> Items;
 	}
 
@@ -156,10 +157,11 @@ namespace GeneXus.WebControls
 		}
 
 		// Layouts of props by type:
-		//   "edit":     [0] name, [1] value, [15] enabled, [17] input type
+		//   "edit":     [0] name, [1] value, [3] tags, [15] enabled, [17] input type
 		//   "label":    [0] name, [1] caption
-		//   "combobox": [0] GXCombobox, [1] name, [2] current value, [3] enabled
-		//   "checkbox": [0] GXCheckbox, [1] name, [2] current value, [3] enabled, [4] checked value
+		//   "combobox": [0] GXCombobox, [1] name, [2] current value, [3] enabled, [4] tags
+		//   "checkbox": [0] GXCheckbox, [1] name, [2] current value, [3] enabled, [4] checked value, [5] tags
+		// Tags are written into the control's HTML tag as given.
 		public void AddColumnProperties(string type, int visible, bool isAjax, object[] props)
 		{
 			GridControl c = new GridControl();
@@ -170,6 +172,7 @@ namespace GeneXus.WebControls
 				case "edit":
 					c.Name = Text(props, 0);
 					c.Value = Text(props, 1);
+					c.Tags = Text(props, 3);
 					c.Enabled = Number(props, 15, 1);
 					string inputType = Text(props, 17);
 					c.InputType = inputType.Length == 0 ? "text" : inputType;
@@ -182,6 +185,7 @@ namespace GeneXus.WebControls
 					c.Name = Text(props, 1);
 					c.Value = Text(props, 2);
 					c.Enabled = Number(props, 3, 1);
+					c.Tags = Text(props, 4);
 					GXCombobox combo = props != null && props.Length > 0 ? props[0] as GXCombobox : null;
 					c.Items = combo == null ? new List<KeyValuePair<string, string>>() : new List<KeyValuePair<string, string>>(combo.Items);
 					break;
@@ -190,6 +194,7 @@ namespace GeneXus.WebControls
 					c.Value = Text(props, 2);
 					c.Enabled = Number(props, 3, 1);
 					c.CheckedValue = Text(props, 4);
+					c.Tags = Text(props, 5);
 					break;
 				default:
 					c.Name = Text(props, 0);
@@ -299,7 +304,7 @@ namespace GeneXus.WebControls
 						sb.Append(Hidden(c.Name, c.Value));
 						break;
 					}
-					sb.Append("<select name=\"").Append(name).Append("\" id=\"").Append(name).Append('"');
+					sb.Append("<select name=\"").Append(name).Append("\" id=\"").Append(name).Append('"').Append(c.Tags);
 					if (c.Enabled == 0)
 						sb.Append(" disabled");
 					sb.Append('>');
@@ -321,7 +326,7 @@ namespace GeneXus.WebControls
 						break;
 					}
 					sb.Append("<input type=\"checkbox\" name=\"").Append(name).Append("\" id=\"").Append(name)
-						.Append("\" value=\"").Append(HtmlText.Encode(c.CheckedValue)).Append('"');
+						.Append("\" value=\"").Append(HtmlText.Encode(c.CheckedValue)).Append('"').Append(c.Tags);
 					if (c.Value == c.CheckedValue)
 						sb.Append(" checked");
 					if (c.Enabled == 0)
@@ -337,7 +342,7 @@ namespace GeneXus.WebControls
 						break;
 					}
 					sb.Append("<input type=\"").Append(HtmlText.Encode(c.InputType)).Append("\" name=\"").Append(name)
-						.Append("\" id=\"").Append(name).Append("\" value=\"").Append(HtmlText.Encode(c.Value)).Append('"');
+						.Append("\" id=\"").Append(name).Append("\" value=\"").Append(HtmlText.Encode(c.Value)).Append('"').Append(c.Tags);
 					if (c.Enabled == 0)
 						sb.Append(" readonly");
 					sb.Append('>');

@@ -10,14 +10,14 @@ namespace ResumenPendiente.Tests
       static readonly DateTime Date = new DateTime(2024, 6, 1);
 
       /* A header and two history rows, the first with two reasons, typed into an INS page. */
-      static Dictionary<string, string> Typed()
+      static Dictionary<string, string> Typed(PageClient c)
       {
-         return PageClient.Set("RESUMENPENDIENTEGENERAR", "3", "RESUMENPENDIENTESECUENCIA", "8", "RESUMENPENDIENTEERRORALGENERAR", "ninguno",
+         return c.Typed("RESUMENPENDIENTEGENERAR", "3", "RESUMENPENDIENTESECUENCIA", "8", "RESUMENPENDIENTEERRORALGENERAR", "ninguno",
             "RESUMENHISORICOSECUENCIA_0001", "1", "RESUMENHISTORICOXML_0001", "<a/>", "RESUMENHISTORICOESTADO_0001", "BR", "RESUMENHISTORICOENVIADODGI_0001", "1",
-            "RESUMENHISTORICOWSFECHAINVOCA_0001", "01/06/24 09:15", "RESUMENHISTORICOSINCRONIZADO_0001", "true", "nIsMod_35_0001", "1",
-            "RESUMENMOTIVO_00010001", "E01", "RESUMENGLOSA_00010001", "Firma invalida", "nIsMod_36_00010001", "1",
-            "RESUMENMOTIVO_00020001", "E02", "RESUMENGLOSA_00020001", "RUC no coincide", "nIsMod_36_00020001", "1",
-            "RESUMENHISORICOSECUENCIA_0002", "2", "RESUMENHISTORICOESTADO_0002", "AR", "nIsMod_35_0002", "1");
+            "RESUMENHISTORICOWSFECHAINVOCA_0001", "01/06/24 09:15", "RESUMENHISTORICOSINCRONIZADO_0001", "true",
+            "RESUMENMOTIVO_00010001", "E01", "RESUMENGLOSA_00010001", "Firma invalida",
+            "RESUMENMOTIVO_00020001", "E02", "RESUMENGLOSA_00020001", "RUC no coincide",
+            "RESUMENHISORICOSECUENCIA_0002", "2", "RESUMENHISTORICOESTADO_0002", "AR");
       }
 
       static void AssertStored()
@@ -35,7 +35,7 @@ namespace ResumenPendiente.Tests
          Db.Company(1);
          var c = new PageClient();
          c.Get("INS,1,2024-06-01");
-         c.Post("EENTER.", Typed());
+         c.Post("EENTER.", Typed(c));
          Assert.Contains("Los datos fueron agregados.", c.Body);
          AssertStored();
       }
@@ -46,7 +46,7 @@ namespace ResumenPendiente.Tests
          Db.Company(1);
          var c = new PageClient();
          c.Get("INS,1,2024-06-01");
-         c.Post("EENTER.", Typed(), "resumenpendiente.aspx?gxajaxEvt,INS,1,2024-06-01");
+         c.Post("EENTER.", Typed(c), "resumenpendiente.aspx?gxajaxEvt,INS,1,2024-06-01");
          Assert.Equal("application/json", c.Response.Content.Headers.ContentType.MediaType);
          Assert.Contains("\"gxMessages\"", c.Body);
          Assert.Contains("Los datos fueron agregados.", c.Body);
@@ -54,14 +54,15 @@ namespace ResumenPendiente.Tests
       }
 
       [Fact]
-      public void UpdateStoresAChangedRowAndReason()
+      public void UpdateStoresAChangedStatusCheckboxAndReason()
       {
          ShowTests.Store(Date);
          var c = new PageClient();
          c.Get("UPD,1,2024-06-01");
-         c.Post("EENTER.", PageClient.Set("RESUMENHISTORICOESTADO_0002", "DR", "nIsMod_35_0002", "1", "RESUMENGLOSA_00010001", "Firma vencida", "nIsMod_36_00010001", "1", "nIsMod_35_0001", "1"));
+         c.Post("EENTER.", c.Typed("RESUMENHISTORICOESTADO_0002", "DR", "RESUMENGLOSA_00010001", "Firma vencida", "RESUMENHISTORICOSINCRONIZADO_0001", null));
          Assert.Contains("Los datos fueron actualizados.", c.Body);
          Assert.Equal("DR", Db.Scalar("SELECT ResumenHistoricoEstado FROM ResumenPendienteHistorico WHERE EmpresaId = 1 AND ResumenPendienteFecha = @p0 AND ResumenHisoricoSecuencia = 2", Date));
+         Assert.Equal(DBNull.Value, Db.Scalar("SELECT ResumenHistoricoSincronizado FROM ResumenPendienteHistorico WHERE EmpresaId = 1 AND ResumenPendienteFecha = @p0 AND ResumenHisoricoSecuencia = 1", Date));
          Assert.Equal("Firma vencida", Db.Scalar("SELECT ResumenGlosa FROM ResumenPendienteHistoricoMotiv WHERE EmpresaId = 1 AND ResumenPendienteFecha = @p0 AND ResumenMotivo = 'E01'", Date));
       }
 
@@ -104,7 +105,7 @@ namespace ResumenPendiente.Tests
          if (field == "") Db.Summary(1, Date, 2);
          var c = new PageClient();
          c.Get(query);
-         var typed = Typed();
+         var typed = Typed(c);
          if (field != "") typed[field] = value;
          c.Post("EENTER.", typed);
          Assert.Contains(message, System.Net.WebUtility.HtmlDecode(c.Body));

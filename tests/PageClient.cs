@@ -33,7 +33,9 @@ namespace ResumenPendiente.Tests
       public string Post(string eventName, IDictionary<string, string> changes, string action = null)
       {
          Dictionary<string, string> fields = Fields(Body);
-         foreach (var c in changes) fields[c.Key] = c.Value;
+         foreach (var c in changes)
+            if (c.Value == null) fields.Remove(c.Key);
+            else fields[c.Key] = c.Value;
          fields["_EventName"] = eventName;
          string url = BaseUrl + "/" + WebUtility.HtmlDecode(action ?? Regex.Match(Body, "<form [^>]*action=\"([^\"]*)\"").Groups[1].Value);
          return Read(http.PostAsync(url, new FormUrlEncodedContent(fields)).Result);
@@ -89,6 +91,20 @@ namespace ResumenPendiente.Tests
          string v;
          Assert.True(Fields(Body).TryGetValue(name, out v), "no field " + name);
          return v;
+      }
+
+      /* Fields changed as a user changes them in a browser: each control's gxoch1 code sets the fields it names; null clears a checkbox. */
+      public Dictionary<string, string> Typed(params string[] pairs)
+      {
+         var d = Set(pairs);
+         foreach (string name in d.Keys.ToList())
+         {
+            string code;
+            if (!Control(name).TryGetValue("gxoch1", out code)) continue;
+            foreach (Match m in Regex.Matches(code, "gx\\.fn\\.setControlValue\\('([^']*)',([^)]*)\\)"))
+               d[m.Groups[1].Value] = m.Groups[2].Value;
+         }
+         return d;
       }
 
       public static Dictionary<string, string> Set(params string[] pairs)
