@@ -257,7 +257,7 @@ namespace GeneXus.Programs
 
       protected void ScanEnd0A35( )
       {
-         pr_default.close(3);
+         pr_default.close(23);
       }
 
       protected void AfterConfirm0A35( )
@@ -633,7 +633,7 @@ namespace GeneXus.Programs
 
       protected void ScanEnd0A36( )
       {
-         pr_default.close(1);
+         pr_default.close(29);
       }
 
       protected void AfterConfirm0A36( )

@@ -157,6 +157,12 @@ namespace GeneXus.Programs {
          T000A10_A1EmpresaId = new long[1] ;
          T000A11_A1EmpresaId = new long[1] ;
          T000A11_A212ResumenPendienteFecha = new DateTime[] {DateTime.MinValue} ;
+         T000A6_A212ResumenPendienteFecha = new DateTime[] {DateTime.MinValue} ;
+         T000A6_A213ResumenPendienteGenerar = new short[1] ;
+         T000A6_A214ResumenPendienteSecuencia = new short[1] ;
+         T000A6_A355ResumenPendienteErrorAlGenerar = new string[] {""} ;
+         T000A6_n355ResumenPendienteErrorAlGenerar = new bool[] {false} ;
+         T000A6_A1EmpresaId = new long[1] ;
          T000A7_A212ResumenPendienteFecha = new DateTime[] {DateTime.MinValue} ;
          T000A7_A213ResumenPendienteGenerar = new short[1] ;
          T000A7_A214ResumenPendienteSecuencia = new short[1] ;

@@ -191,6 +191,7 @@ namespace GeneXus.Programs {
 
       protected void ScanEnd0A34( )
       {
+         pr_default.close(17);
       }
 
       protected void AfterConfirm0A34( )

@@ -411,7 +411,6 @@ namespace GeneXus.Programs {
             GX_msglist.addItem(context.GetMessage( "GXM_norectobrow", ""), 0, "");
          }
          ScanEnd0A34( ) ;
-         pr_default.close(17);
          move_load( ) ;
       }
 
@@ -431,7 +430,6 @@ namespace GeneXus.Programs {
             RcdFound34 = 1;
          }
          ScanEnd0A34( ) ;
-         pr_default.close(17);
          move_load( ) ;
       }
 
