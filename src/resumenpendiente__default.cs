@@ -1,7 +1,7 @@
 /*
- * The page's statements, in the order of the buffer table that resumenpendiente.5.cs hands to the
- * DataStoreProvider (position = statement number - 2), and the reading of each result row into
- * those buffers by position. A bool[] buffer after a nullable column receives its null flag.
+ * The page's statements, in the order of the buffer table that resumenpendiente_initialize.cs
+ * hands to the DataStoreProvider (position = statement number - 2), and the reading of each result
+ * row into those buffers by position. A bool[] buffer after a nullable column receives its null flag.
  */
 using System;
 using GeneXus.Data.NTier;

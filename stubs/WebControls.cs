@@ -491,7 +491,7 @@ namespace GeneXus.WebControls
 }
 
 // GxWebStd sits in the Utils namespace: every page file that calls it imports that one
-// (resumenpendiente.4.cs does not import the WebControls namespace).
+// (resumenpendiente_ajax_cleanup.cs does not import the WebControls namespace).
 namespace GeneXus.Utils
 {
 	public static class GxWebStd
