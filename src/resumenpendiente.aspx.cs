@@ -19,13 +19,13 @@ namespace GeneXus.Programs {
       protected void ConfirmValues0A0( )
       {
          nGXsfl_121_idx = 0;
-         sGXsfl_121_idx = StringUtil.PadL( StringUtil.LTrim( StringUtil.Str( (decimal)(nGXsfl_121_idx), 4, 0)), 4, "0") + sGXsfl_66_idx;
+         sGXsfl_121_idx = StringUtil.PadL( StringUtil.LTrim( StringUtil.Str( nGXsfl_121_idx, 4, 0)), 4, "0") + sGXsfl_66_idx;
          edtResumenMotivo_Internalname = "RESUMENMOTIVO_"+sGXsfl_121_idx;
          edtResumenGlosa_Internalname = "RESUMENGLOSA_"+sGXsfl_121_idx;
          while ( nGXsfl_121_idx < nRC_Gridresumenpendiente_historico_motivorechazo )
          {
             nGXsfl_121_idx = (short)(nGXsfl_121_idx+1);
-            sGXsfl_121_idx = StringUtil.PadL( StringUtil.LTrim( StringUtil.Str( (decimal)(nGXsfl_121_idx), 4, 0)), 4, "0") + sGXsfl_66_idx;
+            sGXsfl_121_idx = StringUtil.PadL( StringUtil.LTrim( StringUtil.Str( nGXsfl_121_idx, 4, 0)), 4, "0") + sGXsfl_66_idx;
             edtResumenMotivo_Internalname = "RESUMENMOTIVO_"+sGXsfl_121_idx;
             edtResumenGlosa_Internalname = "RESUMENGLOSA_"+sGXsfl_121_idx;
             ChangePostValue( "Z219ResumenMotivo_"+sGXsfl_121_idx, cgiGet( "ZT_Z219ResumenMotivo_"+sGXsfl_121_idx)) ;
@@ -34,7 +34,7 @@ namespace GeneXus.Programs {
             DeletePostValue( "ZT_Z220ResumenGlosa_"+sGXsfl_121_idx);
          }
          nGXsfl_66_idx = 0;
-         sGXsfl_66_idx = StringUtil.PadL( StringUtil.LTrim( StringUtil.Str( (decimal)(nGXsfl_66_idx), 4, 0)), 4, "0");
+         sGXsfl_66_idx = StringUtil.PadL( StringUtil.LTrim( StringUtil.Str( nGXsfl_66_idx, 4, 0)), 4, "0");
          lblTextblockresumenhisoricosecuencia_Internalname = "TEXTBLOCKRESUMENHISORICOSECUENCIA_"+sGXsfl_66_idx;
          edtResumenHisoricoSecuencia_Internalname = "RESUMENHISORICOSECUENCIA_"+sGXsfl_66_idx;
          lblTextblockresumenhistoricoxml_Internalname = "TEXTBLOCKRESUMENHISTORICOXML_"+sGXsfl_66_idx;
@@ -58,7 +58,7 @@ namespace GeneXus.Programs {
          while ( nGXsfl_66_idx < nRC_Grid1 )
          {
             nGXsfl_66_idx = (short)(nGXsfl_66_idx+1);
-            sGXsfl_66_idx = StringUtil.PadL( StringUtil.LTrim( StringUtil.Str( (decimal)(nGXsfl_66_idx), 4, 0)), 4, "0");
+            sGXsfl_66_idx = StringUtil.PadL( StringUtil.LTrim( StringUtil.Str( nGXsfl_66_idx, 4, 0)), 4, "0");
             lblTextblockresumenhisoricosecuencia_Internalname = "TEXTBLOCKRESUMENHISORICOSECUENCIA_"+sGXsfl_66_idx;
             edtResumenHisoricoSecuencia_Internalname = "RESUMENHISORICOSECUENCIA_"+sGXsfl_66_idx;
             lblTextblockresumenhistoricoxml_Internalname = "TEXTBLOCKRESUMENHISTORICOXML_"+sGXsfl_66_idx;
@@ -153,16 +153,16 @@ namespace GeneXus.Programs {
 
       public override void RenderHtmlCloseForm( )
       {
-         GxWebStd.gx_hidden_field( context, "Z1EmpresaId", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z1EmpresaId), 18, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, "Z1EmpresaId", StringUtil.LTrim( StringUtil.NToC( Z1EmpresaId, 18, 0, ",", "")));
          GxWebStd.gx_hidden_field( context, "Z212ResumenPendienteFecha", context.localUtil.DToC( Z212ResumenPendienteFecha, 0, "/"));
-         GxWebStd.gx_hidden_field( context, "Z213ResumenPendienteGenerar", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z213ResumenPendienteGenerar), 4, 0, ",", "")));
-         GxWebStd.gx_hidden_field( context, "Z214ResumenPendienteSecuencia", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z214ResumenPendienteSecuencia), 4, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, "Z213ResumenPendienteGenerar", StringUtil.LTrim( StringUtil.NToC( Z213ResumenPendienteGenerar, 4, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, "Z214ResumenPendienteSecuencia", StringUtil.LTrim( StringUtil.NToC( Z214ResumenPendienteSecuencia, 4, 0, ",", "")));
          GxWebStd.gx_hidden_field( context, "Z355ResumenPendienteErrorAlGenerar", StringUtil.RTrim( Z355ResumenPendienteErrorAlGenerar));
-         GxWebStd.gx_hidden_field( context, "IsConfirmed", StringUtil.LTrim( StringUtil.NToC( (decimal)(IsConfirmed), 4, 0, ",", "")));
-         GxWebStd.gx_hidden_field( context, "IsModified", StringUtil.LTrim( StringUtil.NToC( (decimal)(IsModified), 4, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, "IsConfirmed", StringUtil.LTrim( StringUtil.NToC( IsConfirmed, 4, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, "IsModified", StringUtil.LTrim( StringUtil.NToC( IsModified, 4, 0, ",", "")));
          GxWebStd.gx_hidden_field( context, "Mode", StringUtil.RTrim( Gx_mode));
-         GxWebStd.gx_hidden_field( context, "nRC_Grid1", StringUtil.LTrim( StringUtil.NToC( (decimal)(nGXsfl_66_idx), 4, 0, ",", "")));
-         GxWebStd.gx_hidden_field( context, "vEMPRESAID", StringUtil.LTrim( StringUtil.NToC( (decimal)(AV7EmpresaId), 18, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, "nRC_Grid1", StringUtil.LTrim( StringUtil.NToC( nGXsfl_66_idx, 4, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, "vEMPRESAID", StringUtil.LTrim( StringUtil.NToC( AV7EmpresaId, 18, 0, ",", "")));
          GxWebStd.gx_hidden_field( context, "vRESUMENPENDIENTEFECHA", context.localUtil.DToC( AV8ResumenPendienteFecha, 0, "/"));
          GxWebStd.gx_hidden_field( context, "vPGMNAME", StringUtil.RTrim( AV13Pgmname));
          GxWebStd.gx_hidden_field( context, "vMODE", StringUtil.RTrim( Gx_mode));
@@ -220,9 +220,9 @@ namespace GeneXus.Programs {
       protected void InitializeNonKey0A34( )
       {
          A213ResumenPendienteGenerar = 0;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A213ResumenPendienteGenerar", StringUtil.LTrim( StringUtil.Str( (decimal)(A213ResumenPendienteGenerar), 4, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A213ResumenPendienteGenerar", StringUtil.LTrim( StringUtil.Str( A213ResumenPendienteGenerar, 4, 0)));
          A214ResumenPendienteSecuencia = 0;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A214ResumenPendienteSecuencia", StringUtil.LTrim( StringUtil.Str( (decimal)(A214ResumenPendienteSecuencia), 4, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A214ResumenPendienteSecuencia", StringUtil.LTrim( StringUtil.Str( A214ResumenPendienteSecuencia, 4, 0)));
          A355ResumenPendienteErrorAlGenerar = "";
          n355ResumenPendienteErrorAlGenerar = false;
          context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A355ResumenPendienteErrorAlGenerar", A355ResumenPendienteErrorAlGenerar);
@@ -232,7 +232,7 @@ namespace GeneXus.Programs {
       protected void InitAll0A34( )
       {
          A1EmpresaId = 0;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A1EmpresaId", StringUtil.LTrim( StringUtil.Str( (decimal)(A1EmpresaId), 18, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A1EmpresaId", StringUtil.LTrim( StringUtil.Str( A1EmpresaId, 18, 0)));
          A212ResumenPendienteFecha = DateTime.MinValue;
          context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A212ResumenPendienteFecha", context.localUtil.Format(A212ResumenPendienteFecha, "99/99/99"));
          InitializeNonKey0A34( ) ;
@@ -363,7 +363,7 @@ namespace GeneXus.Programs {
          init_default_properties( ) ;
          Form.Headerrawhtml = "";
          Form.Background = "";
-         Form.Backcolor = (int)(0xffffff);
+         Form.Backcolor = 0xffffff;
          Form.Caption = "Resumen Pendiente";
          edtResumenGlosa_Jsonclick = "";
          edtResumenMotivo_Jsonclick = "";

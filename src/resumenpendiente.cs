@@ -603,7 +603,7 @@ public partial class resumenpendiente : GXDataArea  ,System.Web.SessionState.IRe
 				// ajax response before the call is validated; for example "42" gives 42, written
 				// back as "42" in an 18-digit field with the left spaces trimmed.
 				A1EmpresaId = (long)(NumberUtil.Val( GetNextPar( ), "."));
-				context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A1EmpresaId", StringUtil.LTrim( StringUtil.Str( (decimal)(A1EmpresaId), 18, 0)));
+				context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A1EmpresaId", StringUtil.LTrim( StringUtil.Str( A1EmpresaId, 18, 0)));
 				setAjaxCallMode();
 				if ( ! IsValidAjaxCall( true) )
 				{
@@ -678,7 +678,7 @@ public partial class resumenpendiente : GXDataArea  ,System.Web.SessionState.IRe
 				if ( StringUtil.StrCmp(gxfirstwebparm, "viewer") != 0 )
 				{
 					AV7EmpresaId = (long)(NumberUtil.Val( GetNextPar( ), "."));
-					context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV7EmpresaId", StringUtil.LTrim( StringUtil.Str( (decimal)(AV7EmpresaId), 18, 0)));
+					context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV7EmpresaId", StringUtil.LTrim( StringUtil.Str( AV7EmpresaId, 18, 0)));
 					// The date goes through the locale-aware ParseDateParm and is echoed back with
 					// the "99/99/99" picture.
 					AV8ResumenPendienteFecha = context.localUtil.ParseDateParm( GetNextPar( ));
@@ -689,7 +689,7 @@ public partial class resumenpendiente : GXDataArea  ,System.Web.SessionState.IRe
 			// encrypted with the server key, with no expiry date set.
 			if ( String.IsNullOrEmpty(StringUtil.RTrim( context.GetCookie( "GX_SESSION_ID"))) )
 			{
-				gxcookieaux = context.SetCookie( "GX_SESSION_ID", Crypto.Encrypt64( Crypto.GetEncryptionKey( ), Crypto.GetServerKey( )), "", (DateTime)(DateTime.MinValue), "", 0);
+				gxcookieaux = context.SetCookie( "GX_SESSION_ID", Crypto.Encrypt64( Crypto.GetEncryptionKey( ), Crypto.GetServerKey( )), "", DateTime.MinValue, "", 0);
 			}
 			GXKey = Crypto.Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( ));
 			// The control name carries the history row index; with the default index the name is

@@ -70,7 +70,7 @@ namespace GeneXus.Programs {
             SendRow0A35( ) ;
             Grid1Row.AddGrid("Gridresumenpendiente_historico_motivorechazo", Gridresumenpendiente_historico_motivorechazoContainer);
             nGXsfl_66_idx = (short)(nGXsfl_66_idx+1);
-            sGXsfl_66_idx = StringUtil.PadL( StringUtil.LTrim( StringUtil.Str( (decimal)(nGXsfl_66_idx), 4, 0)), 4, "0");
+            sGXsfl_66_idx = StringUtil.PadL( StringUtil.LTrim( StringUtil.Str( nGXsfl_66_idx, 4, 0)), 4, "0");
             lblTextblockresumenhisoricosecuencia_Internalname = "TEXTBLOCKRESUMENHISORICOSECUENCIA_"+sGXsfl_66_idx;
             edtResumenHisoricoSecuencia_Internalname = "RESUMENHISORICOSECUENCIA_"+sGXsfl_66_idx;
             lblTextblockresumenhistoricoxml_Internalname = "TEXTBLOCKRESUMENHISTORICOXML_"+sGXsfl_66_idx;
@@ -135,7 +135,7 @@ namespace GeneXus.Programs {
             dynload_actions( ) ;
             SendRow0A36( ) ;
             nGXsfl_121_idx = (short)(nGXsfl_121_idx+1);
-            sGXsfl_121_idx = StringUtil.PadL( StringUtil.LTrim( StringUtil.Str( (decimal)(nGXsfl_121_idx), 4, 0)), 4, "0")+sGXsfl_66_idx;
+            sGXsfl_121_idx = StringUtil.PadL( StringUtil.LTrim( StringUtil.Str( nGXsfl_121_idx, 4, 0)), 4, "0")+sGXsfl_66_idx;
             edtResumenMotivo_Internalname = "RESUMENMOTIVO_"+sGXsfl_121_idx;
             edtResumenGlosa_Internalname = "RESUMENGLOSA_"+sGXsfl_121_idx;
          }

@@ -17,7 +17,7 @@ namespace GeneXus.Programs {
       protected void ReadRow0A35( )
       {
          nGXsfl_66_idx = (short)(nGXsfl_66_idx+1);
-         sGXsfl_66_idx = StringUtil.PadL( StringUtil.LTrim( StringUtil.Str( (decimal)(nGXsfl_66_idx), 4, 0)), 4, "0");
+         sGXsfl_66_idx = StringUtil.PadL( StringUtil.LTrim( StringUtil.Str( nGXsfl_66_idx, 4, 0)), 4, "0");
          lblTextblockresumenhisoricosecuencia_Internalname = "TEXTBLOCKRESUMENHISORICOSECUENCIA_"+sGXsfl_66_idx;
          edtResumenHisoricoSecuencia_Internalname = "RESUMENHISORICOSECUENCIA_"+sGXsfl_66_idx;
          lblTextblockresumenhistoricoxml_Internalname = "TEXTBLOCKRESUMENHISTORICOXML_"+sGXsfl_66_idx;
@@ -135,7 +135,7 @@ namespace GeneXus.Programs {
       protected void AddRow0A36( )
       {
          nGXsfl_121_idx = (short)(nGXsfl_121_idx+1);
-         sGXsfl_121_idx = StringUtil.PadL( StringUtil.LTrim( StringUtil.Str( (decimal)(nGXsfl_121_idx), 4, 0)), 4, "0") + sGXsfl_66_idx;
+         sGXsfl_121_idx = StringUtil.PadL( StringUtil.LTrim( StringUtil.Str( nGXsfl_121_idx, 4, 0)), 4, "0") + sGXsfl_66_idx;
          edtResumenMotivo_Internalname = "RESUMENMOTIVO_"+sGXsfl_121_idx;
          edtResumenGlosa_Internalname = "RESUMENGLOSA_"+sGXsfl_121_idx;
          SendRow0A36( ) ;
@@ -168,14 +168,14 @@ namespace GeneXus.Programs {
             {
                subGridresumenpendiente_historico_motivorechazo_Linesclass = subGridresumenpendiente_historico_motivorechazo_Class+"Odd";
             }
-            subGridresumenpendiente_historico_motivorechazo_Backcolor = (int)(0xFFFFFF);
+            subGridresumenpendiente_historico_motivorechazo_Backcolor = 0xFFFFFF;
          }
          else if ( subGridresumenpendiente_historico_motivorechazo_Backcolorstyle == 3 )
          {
             subGridresumenpendiente_historico_motivorechazo_Backstyle = 1;
-            if ( ((int)((nGXsfl_121_idx) % (2))) == 0 )
+            if ( nGXsfl_121_idx % 2 == 0 )
             {
-               subGridresumenpendiente_historico_motivorechazo_Backcolor = (int)(0x0);
+               subGridresumenpendiente_historico_motivorechazo_Backcolor = 0x0;
                if ( StringUtil.StrCmp(subGridresumenpendiente_historico_motivorechazo_Class, "") != 0 )
                {
                   subGridresumenpendiente_historico_motivorechazo_Linesclass = subGridresumenpendiente_historico_motivorechazo_Class+"Even";
@@ -183,7 +183,7 @@ namespace GeneXus.Programs {
             }
             else
             {
-               subGridresumenpendiente_historico_motivorechazo_Backcolor = (int)(0xFFFFFF);
+               subGridresumenpendiente_historico_motivorechazo_Backcolor = 0xFFFFFF;
                if ( StringUtil.StrCmp(subGridresumenpendiente_historico_motivorechazo_Class, "") != 0 )
                {
                   subGridresumenpendiente_historico_motivorechazo_Linesclass = subGridresumenpendiente_historico_motivorechazo_Class+"Odd";
@@ -206,19 +206,19 @@ namespace GeneXus.Programs {
          GXCCtl = "Z220ResumenGlosa_"+sGXsfl_121_idx;
          GxWebStd.gx_hidden_field( context, GXCCtl, StringUtil.RTrim( Z220ResumenGlosa));
          GXCCtl = "nRcdDeleted_36_"+sGXsfl_121_idx;
-         GxWebStd.gx_hidden_field( context, GXCCtl, StringUtil.LTrim( StringUtil.NToC( (decimal)(nRcdDeleted_36), 4, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, GXCCtl, StringUtil.LTrim( StringUtil.NToC( nRcdDeleted_36, 4, 0, ",", "")));
          GXCCtl = "nRcdExists_36_"+sGXsfl_121_idx;
-         GxWebStd.gx_hidden_field( context, GXCCtl, StringUtil.LTrim( StringUtil.NToC( (decimal)(nRcdExists_36), 4, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, GXCCtl, StringUtil.LTrim( StringUtil.NToC( nRcdExists_36, 4, 0, ",", "")));
          GXCCtl = "nIsMod_36_"+sGXsfl_121_idx;
-         GxWebStd.gx_hidden_field( context, GXCCtl, StringUtil.LTrim( StringUtil.NToC( (decimal)(nIsMod_36), 4, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, GXCCtl, StringUtil.LTrim( StringUtil.NToC( nIsMod_36, 4, 0, ",", "")));
          GXCCtl = "vMODE_"+sGXsfl_121_idx;
          GxWebStd.gx_hidden_field( context, GXCCtl, StringUtil.RTrim( Gx_mode));
          GXCCtl = "vEMPRESAID_"+sGXsfl_121_idx;
-         GxWebStd.gx_hidden_field( context, GXCCtl, StringUtil.LTrim( StringUtil.NToC( (decimal)(AV7EmpresaId), 18, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, GXCCtl, StringUtil.LTrim( StringUtil.NToC( AV7EmpresaId, 18, 0, ",", "")));
          GXCCtl = "vRESUMENPENDIENTEFECHA_"+sGXsfl_121_idx;
          GxWebStd.gx_hidden_field( context, GXCCtl, context.localUtil.DToC( AV8ResumenPendienteFecha, 0, "/"));
-         GxWebStd.gx_hidden_field( context, "RESUMENMOTIVO_"+sGXsfl_121_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(edtResumenMotivo_Enabled), 5, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "RESUMENGLOSA_"+sGXsfl_121_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(edtResumenGlosa_Enabled), 5, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "RESUMENMOTIVO_"+sGXsfl_121_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( edtResumenMotivo_Enabled, 5, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "RESUMENGLOSA_"+sGXsfl_121_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( edtResumenGlosa_Enabled, 5, 0, ".", "")));
          context.httpAjaxContext.ajax_sending_grid_row(null);
          Gridresumenpendiente_historico_motivorechazoContainer.AddRow(Gridresumenpendiente_historico_motivorechazoRow);
       }
@@ -226,7 +226,7 @@ namespace GeneXus.Programs {
       protected void ReadRow0A36( )
       {
          nGXsfl_121_idx = (short)(nGXsfl_121_idx+1);
-         sGXsfl_121_idx = StringUtil.PadL( StringUtil.LTrim( StringUtil.Str( (decimal)(nGXsfl_121_idx), 4, 0)), 4, "0") + sGXsfl_66_idx;
+         sGXsfl_121_idx = StringUtil.PadL( StringUtil.LTrim( StringUtil.Str( nGXsfl_121_idx, 4, 0)), 4, "0") + sGXsfl_66_idx;
          edtResumenMotivo_Internalname = "RESUMENMOTIVO_"+sGXsfl_121_idx;
          edtResumenGlosa_Internalname = "RESUMENGLOSA_"+sGXsfl_121_idx;
          edtResumenMotivo_Enabled = (int)(context.localUtil.CToN( cgiGet( "RESUMENMOTIVO_"+sGXsfl_121_idx+"Enabled"), ",", "."));

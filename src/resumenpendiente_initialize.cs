@@ -85,9 +85,8 @@ namespace GeneXus.Programs {
          A230ResumenHistoricoWSError = "";
          A260ResumenHistoricoWSRespuesta = "";
          A409ResumenHistoricoWSRespuestaCon = "";
-         // The cast to DateTime changes nothing, since DateTime.MinValue is already a DateTime;
-         // this field holds a date and time rather than a plain date.
-         A490ResumenHistoricoWSFechaInvoca = (DateTime)(DateTime.MinValue);
+         // This field holds a date and time rather than a plain date.
+         A490ResumenHistoricoWSFechaInvoca = DateTime.MinValue;
          sMode35 = "";
          edtResumenHisoricoSecuencia_Internalname = "";
          lblTitlehistorico_Jsonclick = "";
@@ -135,7 +134,7 @@ namespace GeneXus.Programs {
          chkResumenHistoricoSincronizado_Internalname = "";
          Z217ResumenHistoricoEstado = "";
          Z230ResumenHistoricoWSError = "";
-         Z490ResumenHistoricoWSFechaInvoca = (DateTime)(DateTime.MinValue);
+         Z490ResumenHistoricoWSFechaInvoca = DateTime.MinValue;
          // The transaction context is created against the same context object the grids and
          // provider use.
          AV11TrnContext = new SdtTransactionContext(context);

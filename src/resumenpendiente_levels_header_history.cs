@@ -65,36 +65,36 @@ namespace GeneXus.Programs {
                   }
                }
             }
-            ChangePostValue( edtResumenHisoricoSecuencia_Internalname, StringUtil.LTrim( StringUtil.NToC( (decimal)(A215ResumenHisoricoSecuencia), 4, 0, ",", "")) ) ;
+            ChangePostValue( edtResumenHisoricoSecuencia_Internalname, StringUtil.LTrim( StringUtil.NToC( A215ResumenHisoricoSecuencia, 4, 0, ",", "")) ) ;
             ChangePostValue( edtResumenHistoricoXML_Internalname, A216ResumenHistoricoXML) ;
             ChangePostValue( cmbResumenHistoricoEstado_Internalname, StringUtil.RTrim( A217ResumenHistoricoEstado)) ;
-            ChangePostValue( edtResumenHistoricoEnviadoDgi_Internalname, StringUtil.LTrim( StringUtil.NToC( (decimal)(A218ResumenHistoricoEnviadoDgi), 4, 0, ",", ""))) ;
+            ChangePostValue( edtResumenHistoricoEnviadoDgi_Internalname, StringUtil.LTrim( StringUtil.NToC( A218ResumenHistoricoEnviadoDgi, 4, 0, ",", ""))) ;
             ChangePostValue( edtResumenHistoricoWSError_Internalname, StringUtil.RTrim( A230ResumenHistoricoWSError)) ;
             ChangePostValue( edtResumenHistoricoWSRespuesta_Internalname, A260ResumenHistoricoWSRespuesta) ;
             ChangePostValue( edtResumenHistoricoWSRespuestaCon_Internalname, A409ResumenHistoricoWSRespuestaCon) ;
             ChangePostValue( edtResumenHistoricoWSFechaInvoca_Internalname, context.localUtil.Format(A490ResumenHistoricoWSFechaInvoca, "99/99/99 99:99")) ;
             ChangePostValue( chkResumenHistoricoSincronizado_Internalname, StringUtil.BoolToStr( A492ResumenHistoricoSincronizado)) ;
-            ChangePostValue( "ZT_"+"Z215ResumenHisoricoSecuencia_"+sGXsfl_66_idx, StringUtil.LTrim( StringUtil.NToC( (decimal)(Z215ResumenHisoricoSecuencia), 4, 0, ",", ""))) ;
+            ChangePostValue( "ZT_"+"Z215ResumenHisoricoSecuencia_"+sGXsfl_66_idx, StringUtil.LTrim( StringUtil.NToC( Z215ResumenHisoricoSecuencia, 4, 0, ",", ""))) ;
             ChangePostValue( "ZT_"+"Z217ResumenHistoricoEstado_"+sGXsfl_66_idx, StringUtil.RTrim( Z217ResumenHistoricoEstado)) ;
-            ChangePostValue( "ZT_"+"Z218ResumenHistoricoEnviadoDgi_"+sGXsfl_66_idx, StringUtil.LTrim( StringUtil.NToC( (decimal)(Z218ResumenHistoricoEnviadoDgi), 4, 0, ",", ""))) ;
+            ChangePostValue( "ZT_"+"Z218ResumenHistoricoEnviadoDgi_"+sGXsfl_66_idx, StringUtil.LTrim( StringUtil.NToC( Z218ResumenHistoricoEnviadoDgi, 4, 0, ",", ""))) ;
             ChangePostValue( "ZT_"+"Z230ResumenHistoricoWSError_"+sGXsfl_66_idx, StringUtil.RTrim( Z230ResumenHistoricoWSError)) ;
             ChangePostValue( "ZT_"+"Z490ResumenHistoricoWSFechaInvoca_"+sGXsfl_66_idx, context.localUtil.TToC( Z490ResumenHistoricoWSFechaInvoca, 10, 8, 0, 0, "/", ":", " ")) ;
             ChangePostValue( "ZT_"+"Z492ResumenHistoricoSincronizado_"+sGXsfl_66_idx, StringUtil.BoolToStr( Z492ResumenHistoricoSincronizado)) ;
-            ChangePostValue( "nRC_"+"Gridresumenpendiente_historico_motivorechazo_"+sGXsfl_66_idx, StringUtil.LTrim( StringUtil.NToC( (decimal)(nRC_Gridresumenpendiente_historico_motivorechazo), 4, 0, ",", ""))) ;
-            ChangePostValue( "nRcdDeleted_35_"+sGXsfl_66_idx, StringUtil.LTrim( StringUtil.NToC( (decimal)(nRcdDeleted_35), 4, 0, ",", ""))) ;
-            ChangePostValue( "nRcdExists_35_"+sGXsfl_66_idx, StringUtil.LTrim( StringUtil.NToC( (decimal)(nRcdExists_35), 4, 0, ",", ""))) ;
-            ChangePostValue( "nIsMod_35_"+sGXsfl_66_idx, StringUtil.LTrim( StringUtil.NToC( (decimal)(nIsMod_35), 4, 0, ",", ""))) ;
+            ChangePostValue( "nRC_"+"Gridresumenpendiente_historico_motivorechazo_"+sGXsfl_66_idx, StringUtil.LTrim( StringUtil.NToC( nRC_Gridresumenpendiente_historico_motivorechazo, 4, 0, ",", ""))) ;
+            ChangePostValue( "nRcdDeleted_35_"+sGXsfl_66_idx, StringUtil.LTrim( StringUtil.NToC( nRcdDeleted_35, 4, 0, ",", ""))) ;
+            ChangePostValue( "nRcdExists_35_"+sGXsfl_66_idx, StringUtil.LTrim( StringUtil.NToC( nRcdExists_35, 4, 0, ",", ""))) ;
+            ChangePostValue( "nIsMod_35_"+sGXsfl_66_idx, StringUtil.LTrim( StringUtil.NToC( nIsMod_35, 4, 0, ",", ""))) ;
             if ( nIsMod_35 != 0 )
             {
-               ChangePostValue( "RESUMENHISORICOSECUENCIA_"+sGXsfl_66_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(edtResumenHisoricoSecuencia_Enabled), 5, 0, ".", ""))) ;
-               ChangePostValue( "RESUMENHISTORICOXML_"+sGXsfl_66_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(edtResumenHistoricoXML_Enabled), 5, 0, ".", ""))) ;
-               ChangePostValue( "RESUMENHISTORICOESTADO_"+sGXsfl_66_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(cmbResumenHistoricoEstado.Enabled), 5, 0, ".", ""))) ;
-               ChangePostValue( "RESUMENHISTORICOENVIADODGI_"+sGXsfl_66_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(edtResumenHistoricoEnviadoDgi_Enabled), 5, 0, ".", ""))) ;
-               ChangePostValue( "RESUMENHISTORICOWSERROR_"+sGXsfl_66_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(edtResumenHistoricoWSError_Enabled), 5, 0, ".", ""))) ;
-               ChangePostValue( "RESUMENHISTORICOWSRESPUESTA_"+sGXsfl_66_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(edtResumenHistoricoWSRespuesta_Enabled), 5, 0, ".", ""))) ;
-               ChangePostValue( "RESUMENHISTORICOWSRESPUESTACON_"+sGXsfl_66_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(edtResumenHistoricoWSRespuestaCon_Enabled), 5, 0, ".", ""))) ;
-               ChangePostValue( "RESUMENHISTORICOWSFECHAINVOCA_"+sGXsfl_66_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(edtResumenHistoricoWSFechaInvoca_Enabled), 5, 0, ".", ""))) ;
-               ChangePostValue( "RESUMENHISTORICOSINCRONIZADO_"+sGXsfl_66_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(chkResumenHistoricoSincronizado.Enabled), 5, 0, ".", ""))) ;
+               ChangePostValue( "RESUMENHISORICOSECUENCIA_"+sGXsfl_66_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( edtResumenHisoricoSecuencia_Enabled, 5, 0, ".", ""))) ;
+               ChangePostValue( "RESUMENHISTORICOXML_"+sGXsfl_66_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( edtResumenHistoricoXML_Enabled, 5, 0, ".", ""))) ;
+               ChangePostValue( "RESUMENHISTORICOESTADO_"+sGXsfl_66_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( cmbResumenHistoricoEstado.Enabled, 5, 0, ".", ""))) ;
+               ChangePostValue( "RESUMENHISTORICOENVIADODGI_"+sGXsfl_66_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( edtResumenHistoricoEnviadoDgi_Enabled, 5, 0, ".", ""))) ;
+               ChangePostValue( "RESUMENHISTORICOWSERROR_"+sGXsfl_66_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( edtResumenHistoricoWSError_Enabled, 5, 0, ".", ""))) ;
+               ChangePostValue( "RESUMENHISTORICOWSRESPUESTA_"+sGXsfl_66_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( edtResumenHistoricoWSRespuesta_Enabled, 5, 0, ".", ""))) ;
+               ChangePostValue( "RESUMENHISTORICOWSRESPUESTACON_"+sGXsfl_66_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( edtResumenHistoricoWSRespuestaCon_Enabled, 5, 0, ".", ""))) ;
+               ChangePostValue( "RESUMENHISTORICOWSFECHAINVOCA_"+sGXsfl_66_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( edtResumenHistoricoWSFechaInvoca_Enabled, 5, 0, ".", ""))) ;
+               ChangePostValue( "RESUMENHISTORICOSINCRONIZADO_"+sGXsfl_66_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( chkResumenHistoricoSincronizado.Enabled, 5, 0, ".", ""))) ;
             }
          }
          InitAll0A35( ) ;
@@ -168,7 +168,7 @@ namespace GeneXus.Programs {
          {
             RcdFound34 = 1;
             A1EmpresaId = T000A19_A1EmpresaId[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A1EmpresaId", StringUtil.LTrim( StringUtil.Str( (decimal)(A1EmpresaId), 18, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A1EmpresaId", StringUtil.LTrim( StringUtil.Str( A1EmpresaId, 18, 0)));
             A212ResumenPendienteFecha = T000A19_A212ResumenPendienteFecha[0];
             context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A212ResumenPendienteFecha", context.localUtil.Format(A212ResumenPendienteFecha, "99/99/99"));
          }
@@ -183,7 +183,7 @@ namespace GeneXus.Programs {
          {
             RcdFound34 = 1;
             A1EmpresaId = T000A19_A1EmpresaId[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A1EmpresaId", StringUtil.LTrim( StringUtil.Str( (decimal)(A1EmpresaId), 18, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A1EmpresaId", StringUtil.LTrim( StringUtil.Str( A1EmpresaId, 18, 0)));
             A212ResumenPendienteFecha = T000A19_A212ResumenPendienteFecha[0];
             context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A212ResumenPendienteFecha", context.localUtil.Format(A212ResumenPendienteFecha, "99/99/99"));
          }
@@ -227,15 +227,15 @@ namespace GeneXus.Programs {
       protected void DisableAttributes0A34( )
       {
          edtEmpresaId_Enabled = 0;
-         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtEmpresaId_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(edtEmpresaId_Enabled), 5, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtEmpresaId_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( edtEmpresaId_Enabled, 5, 0)));
          edtResumenPendienteFecha_Enabled = 0;
-         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtResumenPendienteFecha_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(edtResumenPendienteFecha_Enabled), 5, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtResumenPendienteFecha_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( edtResumenPendienteFecha_Enabled, 5, 0)));
          edtResumenPendienteGenerar_Enabled = 0;
-         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtResumenPendienteGenerar_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(edtResumenPendienteGenerar_Enabled), 5, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtResumenPendienteGenerar_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( edtResumenPendienteGenerar_Enabled, 5, 0)));
          edtResumenPendienteSecuencia_Enabled = 0;
-         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtResumenPendienteSecuencia_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(edtResumenPendienteSecuencia_Enabled), 5, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtResumenPendienteSecuencia_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( edtResumenPendienteSecuencia_Enabled, 5, 0)));
          edtResumenPendienteErrorAlGenerar_Enabled = 0;
-         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtResumenPendienteErrorAlGenerar_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(edtResumenPendienteErrorAlGenerar_Enabled), 5, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtResumenPendienteErrorAlGenerar_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( edtResumenPendienteErrorAlGenerar_Enabled, 5, 0)));
       }
 
       protected void ZM0A35( short GX_JID )

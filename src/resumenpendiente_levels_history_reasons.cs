@@ -189,13 +189,13 @@ namespace GeneXus.Programs
             ChangePostValue( edtResumenGlosa_Internalname, StringUtil.RTrim( A220ResumenGlosa)) ;
             ChangePostValue( "ZT_Z219ResumenMotivo_"+sGXsfl_121_idx, StringUtil.RTrim( Z219ResumenMotivo)) ;
             ChangePostValue( "ZT_Z220ResumenGlosa_"+sGXsfl_121_idx, StringUtil.RTrim( Z220ResumenGlosa)) ;
-            ChangePostValue( "nRcdDeleted_36_"+sGXsfl_121_idx, StringUtil.LTrim( StringUtil.NToC( (decimal)(nRcdDeleted_36), 4, 0, ",", ""))) ;
-            ChangePostValue( "nRcdExists_36_"+sGXsfl_121_idx, StringUtil.LTrim( StringUtil.NToC( (decimal)(nRcdExists_36), 4, 0, ",", ""))) ;
-            ChangePostValue( "nIsMod_36_"+sGXsfl_121_idx, StringUtil.LTrim( StringUtil.NToC( (decimal)(nIsMod_36), 4, 0, ",", ""))) ;
+            ChangePostValue( "nRcdDeleted_36_"+sGXsfl_121_idx, StringUtil.LTrim( StringUtil.NToC( nRcdDeleted_36, 4, 0, ",", ""))) ;
+            ChangePostValue( "nRcdExists_36_"+sGXsfl_121_idx, StringUtil.LTrim( StringUtil.NToC( nRcdExists_36, 4, 0, ",", ""))) ;
+            ChangePostValue( "nIsMod_36_"+sGXsfl_121_idx, StringUtil.LTrim( StringUtil.NToC( nIsMod_36, 4, 0, ",", ""))) ;
             if ( nIsMod_36 != 0 )
             {
-               ChangePostValue( "RESUMENMOTIVO_"+sGXsfl_121_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(edtResumenMotivo_Enabled), 5, 0, ".", ""))) ;
-               ChangePostValue( "RESUMENGLOSA_"+sGXsfl_121_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(edtResumenGlosa_Enabled), 5, 0, ".", ""))) ;
+               ChangePostValue( "RESUMENMOTIVO_"+sGXsfl_121_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( edtResumenMotivo_Enabled, 5, 0, ".", ""))) ;
+               ChangePostValue( "RESUMENGLOSA_"+sGXsfl_121_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( edtResumenGlosa_Enabled, 5, 0, ".", ""))) ;
             }
          }
          this.InitAll0A36( ) ;
@@ -676,7 +676,7 @@ namespace GeneXus.Programs
       {
          nRC_Gridresumenpendiente_historico_motivorechazo = 0;
          nGXsfl_66_idx = (short)(nGXsfl_66_idx+1);
-         sGXsfl_66_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_66_idx), 4, 0), 4, "0");
+         sGXsfl_66_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_66_idx, 4, 0), 4, "0");
          lblTextblockresumenhisoricosecuencia_Internalname = "TEXTBLOCKRESUMENHISORICOSECUENCIA_"+sGXsfl_66_idx ;
          edtResumenHisoricoSecuencia_Internalname = "RESUMENHISORICOSECUENCIA_"+sGXsfl_66_idx ;
          lblTextblockresumenhistoricoxml_Internalname = "TEXTBLOCKRESUMENHISTORICOXML_"+sGXsfl_66_idx ;
