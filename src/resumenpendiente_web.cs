@@ -337,27 +337,27 @@ namespace GeneXus.Programs {
                subGrid1_Linesclass = subGrid1_Class+"Uniform";
             }
          }
-         Grid1Row.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {(string)lblTextblockresumenhisoricosecuencia_Internalname,(string)lblTextblockresumenhisoricosecuencia_Caption});
+         Grid1Row.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {lblTextblockresumenhisoricosecuencia_Internalname,lblTextblockresumenhisoricosecuencia_Caption});
          Grid1Row.AddColumnProperties("edit", 1, isAjaxCallMode( ), SendEdit0A35( edtResumenHisoricoSecuencia_Internalname, StringUtil.LTrim( StringUtil.NToC( A215ResumenHisoricoSecuencia, 4, 0, ",", "")), edtResumenHisoricoSecuencia_Enabled, 4));
-         Grid1Row.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {(string)lblTextblockresumenhistoricoxml_Internalname,(string)lblTextblockresumenhistoricoxml_Caption});
+         Grid1Row.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {lblTextblockresumenhistoricoxml_Internalname,lblTextblockresumenhistoricoxml_Caption});
          Grid1Row.AddColumnProperties("edit", 1, isAjaxCallMode( ), SendEdit0A35( edtResumenHistoricoXML_Internalname, A216ResumenHistoricoXML, edtResumenHistoricoXML_Enabled, 2097152));
-         Grid1Row.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {(string)lblTextblockresumenhistoricoestado_Internalname,(string)lblTextblockresumenhistoricoestado_Caption});
+         Grid1Row.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {lblTextblockresumenhistoricoestado_Internalname,lblTextblockresumenhistoricoestado_Caption});
          cmbResumenHistoricoEstado.Name = cmbResumenHistoricoEstado_Internalname;
-         Grid1Row.AddColumnProperties("combobox", 1, isAjaxCallMode( ), new Object[] {(GXCombobox)cmbResumenHistoricoEstado,(string)cmbResumenHistoricoEstado_Internalname,StringUtil.RTrim( A217ResumenHistoricoEstado),(int)cmbResumenHistoricoEstado.Enabled,(string)ChangeTags0A35( )});
-         Grid1Row.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {(string)lblTextblockresumenhistoricoenviadodgi_Internalname,(string)lblTextblockresumenhistoricoenviadodgi_Caption});
+         Grid1Row.AddColumnProperties("combobox", 1, isAjaxCallMode( ), new Object[] {cmbResumenHistoricoEstado,cmbResumenHistoricoEstado_Internalname,StringUtil.RTrim( A217ResumenHistoricoEstado),cmbResumenHistoricoEstado.Enabled,ChangeTags0A35( )});
+         Grid1Row.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {lblTextblockresumenhistoricoenviadodgi_Internalname,lblTextblockresumenhistoricoenviadodgi_Caption});
          Grid1Row.AddColumnProperties("edit", 1, isAjaxCallMode( ), SendEdit0A35( edtResumenHistoricoEnviadoDgi_Internalname, StringUtil.LTrim( StringUtil.NToC( A218ResumenHistoricoEnviadoDgi, 4, 0, ",", "")), edtResumenHistoricoEnviadoDgi_Enabled, 4));
-         Grid1Row.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {(string)lblTextblockresumenhistoricowserror_Internalname,(string)lblTextblockresumenhistoricowserror_Caption});
+         Grid1Row.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {lblTextblockresumenhistoricowserror_Internalname,lblTextblockresumenhistoricowserror_Caption});
          Grid1Row.AddColumnProperties("edit", 1, isAjaxCallMode( ), SendEdit0A35( edtResumenHistoricoWSError_Internalname, StringUtil.RTrim( A230ResumenHistoricoWSError), edtResumenHistoricoWSError_Enabled, 200));
-         Grid1Row.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {(string)lblTextblockresumenhistoricowsrespuesta_Internalname,(string)lblTextblockresumenhistoricowsrespuesta_Caption});
+         Grid1Row.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {lblTextblockresumenhistoricowsrespuesta_Internalname,lblTextblockresumenhistoricowsrespuesta_Caption});
          Grid1Row.AddColumnProperties("edit", 1, isAjaxCallMode( ), SendEdit0A35( edtResumenHistoricoWSRespuesta_Internalname, A260ResumenHistoricoWSRespuesta, edtResumenHistoricoWSRespuesta_Enabled, 2097152));
-         Grid1Row.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {(string)lblTextblockresumenhistoricowsrespuestaconsulta_Internalname,(string)lblTextblockresumenhistoricowsrespuestaconsulta_Caption});
+         Grid1Row.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {lblTextblockresumenhistoricowsrespuestaconsulta_Internalname,lblTextblockresumenhistoricowsrespuestaconsulta_Caption});
          Grid1Row.AddColumnProperties("edit", 1, isAjaxCallMode( ), SendEdit0A35( edtResumenHistoricoWSRespuestaCon_Internalname, A409ResumenHistoricoWSRespuestaCon, edtResumenHistoricoWSRespuestaCon_Enabled, 2097152));
-         Grid1Row.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {(string)lblTextblockresumenhistoricowsfechainvoca_Internalname,(string)lblTextblockresumenhistoricowsfechainvoca_Caption});
+         Grid1Row.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {lblTextblockresumenhistoricowsfechainvoca_Internalname,lblTextblockresumenhistoricowsfechainvoca_Caption});
          Grid1Row.AddColumnProperties("edit", 1, isAjaxCallMode( ), SendEdit0A35( edtResumenHistoricoWSFechaInvoca_Internalname, context.localUtil.Format(A490ResumenHistoricoWSFechaInvoca, "99/99/99 99:99"), edtResumenHistoricoWSFechaInvoca_Enabled, 14));
-         Grid1Row.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {(string)lblTextblockresumenhistoricosincronizado_Internalname,(string)lblTextblockresumenhistoricosincronizado_Caption});
+         Grid1Row.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {lblTextblockresumenhistoricosincronizado_Internalname,lblTextblockresumenhistoricosincronizado_Caption});
          chkResumenHistoricoSincronizado.Name = chkResumenHistoricoSincronizado_Internalname;
-         Grid1Row.AddColumnProperties("checkbox", 1, isAjaxCallMode( ), new Object[] {(GXCheckbox)chkResumenHistoricoSincronizado,(string)chkResumenHistoricoSincronizado_Internalname,StringUtil.BoolToStr( A492ResumenHistoricoSincronizado),(int)chkResumenHistoricoSincronizado.Enabled,(string)"true",(string)ChangeTags0A35( )});
-         Grid1Row.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {(string)lblTitlemotivorechazo_Internalname,(string)lblTitlemotivorechazo_Caption});
+         Grid1Row.AddColumnProperties("checkbox", 1, isAjaxCallMode( ), new Object[] {chkResumenHistoricoSincronizado,chkResumenHistoricoSincronizado_Internalname,StringUtil.BoolToStr( A492ResumenHistoricoSincronizado),chkResumenHistoricoSincronizado.Enabled,"true",ChangeTags0A35( )});
+         Grid1Row.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {lblTitlemotivorechazo_Internalname,lblTitlemotivorechazo_Caption});
          context.httpAjaxContext.ajax_sending_grid_row(Grid1Row);
          GxWebStd.gx_hidden_field( context, "Z215ResumenHisoricoSecuencia_"+sGXsfl_66_idx, StringUtil.LTrim( StringUtil.NToC( Z215ResumenHisoricoSecuencia, 4, 0, ",", "")));
          GxWebStd.gx_hidden_field( context, "Z217ResumenHistoricoEstado_"+sGXsfl_66_idx, StringUtil.RTrim( Z217ResumenHistoricoEstado));
@@ -391,7 +391,7 @@ namespace GeneXus.Programs {
                                        int nEnabled ,
                                        int nLength )
       {
-         return new Object[] {(string)sCtrlName,(string)sValue,(string)"",ChangeTags0A35( ),(string)"",(string)"",(string)"",(string)"",(string)"",(string)"",(short)0,(string)"Attribute",(string)"",(string)"Attribute",(short)-1,(int)nEnabled,(short)0,(string)"text",(string)"",(short)0,(string)"px",(short)17,(string)"px",(int)nLength,(short)0,(short)0,(short)66,(short)1,(short)-1,(short)-1,(bool)true,(string)"",(string)"left"};
+         return new Object[] {sCtrlName,sValue,"",ChangeTags0A35( ),"","","","","","",(short)0,"Attribute","","Attribute",(short)-1,nEnabled,(short)0,"text","",(short)0,"px",(short)17,"px",nLength,(short)0,(short)0,(short)66,(short)1,(short)-1,(short)-1,true,"","left"};
       }
 
       /* The tags of a history row's control: changing it marks the row as changed (nIsMod_35). */
