@@ -226,7 +226,7 @@ namespace GeneXus.Programs {
          A355ResumenPendienteErrorAlGenerar = "";
          n355ResumenPendienteErrorAlGenerar = false;
          context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A355ResumenPendienteErrorAlGenerar", A355ResumenPendienteErrorAlGenerar);
-         n355ResumenPendienteErrorAlGenerar = (String.IsNullOrEmpty(StringUtil.RTrim( A355ResumenPendienteErrorAlGenerar)) ? true : false);
+         n355ResumenPendienteErrorAlGenerar = String.IsNullOrEmpty(StringUtil.RTrim( A355ResumenPendienteErrorAlGenerar));
       }
 
       protected void InitAll0A34( )
@@ -290,7 +290,7 @@ namespace GeneXus.Programs {
          while ( idxLst <= Form.Jscriptsrc.Count )
          {
             context.AddJavascriptSource(StringUtil.RTrim( Form.Jscriptsrc.Item(idxLst)), "?201782412342585");
-            idxLst = (int)(idxLst+1);
+            idxLst = idxLst+1;
          }
       }
 

@@ -65,7 +65,7 @@ namespace GeneXus.Programs {
          cmbResumenHistoricoEstado.CurrentValue = cgiGet( cmbResumenHistoricoEstado_Internalname);
          A217ResumenHistoricoEstado = cgiGet( cmbResumenHistoricoEstado_Internalname);
          n217ResumenHistoricoEstado = false;
-         n217ResumenHistoricoEstado = (String.IsNullOrEmpty(StringUtil.RTrim( A217ResumenHistoricoEstado)) ? true : false);
+         n217ResumenHistoricoEstado = String.IsNullOrEmpty(StringUtil.RTrim( A217ResumenHistoricoEstado));
          if ( ( ( context.localUtil.CToN( cgiGet( edtResumenHistoricoEnviadoDgi_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet( edtResumenHistoricoEnviadoDgi_Internalname), ",", ".") > Convert.ToDecimal( 9999 )) ) )
          {
             GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "RESUMENHISTORICOENVIADODGI");
@@ -105,7 +105,7 @@ namespace GeneXus.Programs {
          Z215ResumenHisoricoSecuencia = (short)(context.localUtil.CToN( cgiGet( GXCCtl), ",", "."));
          GXCCtl = "Z217ResumenHistoricoEstado_"+sGXsfl_66_idx;
          Z217ResumenHistoricoEstado = cgiGet( GXCCtl);
-         n217ResumenHistoricoEstado = (String.IsNullOrEmpty(StringUtil.RTrim( A217ResumenHistoricoEstado)) ? true : false);
+         n217ResumenHistoricoEstado = String.IsNullOrEmpty(StringUtil.RTrim( A217ResumenHistoricoEstado));
          GXCCtl = "Z218ResumenHistoricoEnviadoDgi_"+sGXsfl_66_idx;
          Z218ResumenHistoricoEnviadoDgi = (short)(context.localUtil.CToN( cgiGet( GXCCtl), ",", "."));
          GXCCtl = "Z230ResumenHistoricoWSError_"+sGXsfl_66_idx;

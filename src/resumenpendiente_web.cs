@@ -104,7 +104,7 @@ namespace GeneXus.Programs {
                A214ResumenPendienteSecuencia = (short)(context.localUtil.CToN( cgiGet( edtResumenPendienteSecuencia_Internalname), ",", "."));
             }
             A355ResumenPendienteErrorAlGenerar = cgiGet( edtResumenPendienteErrorAlGenerar_Internalname);
-            n355ResumenPendienteErrorAlGenerar = (String.IsNullOrEmpty(StringUtil.RTrim( A355ResumenPendienteErrorAlGenerar)) ? true : false);
+            n355ResumenPendienteErrorAlGenerar = String.IsNullOrEmpty(StringUtil.RTrim( A355ResumenPendienteErrorAlGenerar));
             standaloneNotModal( ) ;
          }
          else
