@@ -47,7 +47,7 @@ namespace GeneXus.Programs {
          edtResumenHistoricoWSRespuestaCon_Enabled = (int)(context.localUtil.CToN( cgiGet( "RESUMENHISTORICOWSRESPUESTACON_"+sGXsfl_66_idx+"Enabled"), ",", "."));
          edtResumenHistoricoWSFechaInvoca_Enabled = (int)(context.localUtil.CToN( cgiGet( "RESUMENHISTORICOWSFECHAINVOCA_"+sGXsfl_66_idx+"Enabled"), ",", "."));
          chkResumenHistoricoSincronizado.Enabled = (int)(context.localUtil.CToN( cgiGet( "RESUMENHISTORICOSINCRONIZADO_"+sGXsfl_66_idx+"Enabled"), ",", "."));
-         if ( ( ( context.localUtil.CToN( cgiGet( edtResumenHisoricoSecuencia_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet( edtResumenHisoricoSecuencia_Internalname), ",", ".") > Convert.ToDecimal( 9999 )) ) )
+         if ( ( ( context.localUtil.CToN( cgiGet( edtResumenHisoricoSecuencia_Internalname), ",", ".") < 0) ) || ( ( context.localUtil.CToN( cgiGet( edtResumenHisoricoSecuencia_Internalname), ",", ".") > 9999) ) )
          {
             GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "RESUMENHISORICOSECUENCIA");
             AnyError = 1;
@@ -66,7 +66,7 @@ namespace GeneXus.Programs {
          A217ResumenHistoricoEstado = cgiGet( cmbResumenHistoricoEstado_Internalname);
          n217ResumenHistoricoEstado = false;
          n217ResumenHistoricoEstado = String.IsNullOrEmpty(StringUtil.RTrim( A217ResumenHistoricoEstado));
-         if ( ( ( context.localUtil.CToN( cgiGet( edtResumenHistoricoEnviadoDgi_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet( edtResumenHistoricoEnviadoDgi_Internalname), ",", ".") > Convert.ToDecimal( 9999 )) ) )
+         if ( ( ( context.localUtil.CToN( cgiGet( edtResumenHistoricoEnviadoDgi_Internalname), ",", ".") < 0) ) || ( ( context.localUtil.CToN( cgiGet( edtResumenHistoricoEnviadoDgi_Internalname), ",", ".") > 9999) ) )
          {
             GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "RESUMENHISTORICOENVIADODGI");
             AnyError = 1;

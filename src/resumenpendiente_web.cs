@@ -55,7 +55,7 @@ namespace GeneXus.Programs {
             nRC_Grid1 = (short)(context.localUtil.CToN( cgiGet( "nRC_Grid1"), ",", "."));
             AV13Pgmname = cgiGet( "vPGMNAME");
             /* Read variables values. */
-            if ( ( ( context.localUtil.CToN( cgiGet( edtEmpresaId_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet( edtEmpresaId_Internalname), ",", ".") > Convert.ToDecimal( 999999999999999999L )) ) )
+            if ( ( ( context.localUtil.CToN( cgiGet( edtEmpresaId_Internalname), ",", ".") < 0) ) || ( ( context.localUtil.CToN( cgiGet( edtEmpresaId_Internalname), ",", ".") > 999999999999999999L) ) )
             {
                GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "EMPRESAID");
                AnyError = 1;
@@ -79,7 +79,7 @@ namespace GeneXus.Programs {
             {
                A212ResumenPendienteFecha = context.localUtil.CToD( cgiGet( edtResumenPendienteFecha_Internalname), 2);
             }
-            if ( ( ( context.localUtil.CToN( cgiGet( edtResumenPendienteGenerar_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet( edtResumenPendienteGenerar_Internalname), ",", ".") > Convert.ToDecimal( 9999 )) ) )
+            if ( ( ( context.localUtil.CToN( cgiGet( edtResumenPendienteGenerar_Internalname), ",", ".") < 0) ) || ( ( context.localUtil.CToN( cgiGet( edtResumenPendienteGenerar_Internalname), ",", ".") > 9999) ) )
             {
                GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "RESUMENPENDIENTEGENERAR");
                AnyError = 1;
@@ -91,7 +91,7 @@ namespace GeneXus.Programs {
             {
                A213ResumenPendienteGenerar = (short)(context.localUtil.CToN( cgiGet( edtResumenPendienteGenerar_Internalname), ",", "."));
             }
-            if ( ( ( context.localUtil.CToN( cgiGet( edtResumenPendienteSecuencia_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet( edtResumenPendienteSecuencia_Internalname), ",", ".") > Convert.ToDecimal( 9999 )) ) )
+            if ( ( ( context.localUtil.CToN( cgiGet( edtResumenPendienteSecuencia_Internalname), ",", ".") < 0) ) || ( ( context.localUtil.CToN( cgiGet( edtResumenPendienteSecuencia_Internalname), ",", ".") > 9999) ) )
             {
                GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "RESUMENPENDIENTESECUENCIA");
                AnyError = 1;
@@ -277,8 +277,7 @@ namespace GeneXus.Programs {
          if ( ( nKeyPressed == 1 ) && ( AnyError != 0 ) )
          {
             /* Confirm failed: the reasons as they were posted */
-            short nRC_Posted = nRC_Gridresumenpendiente_historico_motivorechazo;
-            while ( nGXsfl_121_idx < nRC_Posted )
+            while ( nGXsfl_121_idx < nRC_Gridresumenpendiente_historico_motivorechazo )
             {
                ReadRow0A36( ) ;
                SendRow0A36( ) ;
@@ -385,7 +384,7 @@ namespace GeneXus.Programs {
          Grid1Container.AddRow(Grid1Row);
       }
 
-      /* The edit layout of SendRow0A36: name, value, tags at 3, enabled at 15, input type at 17, length at 23. */
+      /* A history row's edit column, laid out as SendRow0A36's: name, value, tags at 3, enabled at 15, input type at 17, length at 23. */
       protected Object[] SendEdit0A35( string sCtrlName ,
                                        string sValue ,
                                        int nEnabled ,
