@@ -396,8 +396,7 @@ namespace GeneXus.Programs {
       /* The tags of a history row's control: changing it marks the row as changed (nIsMod_35). */
       protected string ChangeTags0A35( )
       {
-         TempTags = " gxoch1=\"gx.fn.setControlValue('nIsMod_35_"+sGXsfl_66_idx+"',1);\"  onfocus=\"gx.evt.onfocus(this, 67,'',false,'"+sGXsfl_66_idx+"',66)\"";
-         return TempTags+" onchange=\"gx.evt.onchange(this)\" ";
+         return " gxoch1=\"gx.fn.setControlValue('nIsMod_35_"+sGXsfl_66_idx+"',1);\"  onfocus=\"gx.evt.onfocus(this, 67,'',false,'"+sGXsfl_66_idx+"',66)\" onchange=\"gx.evt.onchange(this)\" ";
       }
 
       protected void dyncall( string GX_Function )
